@@ -1,0 +1,99 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Free_Snipping_Tool.Classes;
+using Free_Snipping_Tool.Properties;
+using Free_Snipping_Tool;
+using System.Threading;
+using Activatar;
+
+namespace Free_Snipping_Tool
+{
+    public partial class tray : Form
+    {
+        private int delay;
+        private bool printScreen;
+
+        //Start with parameters
+        public string[] Args;
+        public delegate void ProcessParametersDelegate(Object sender, string[] args);
+
+        //End with Parameters
+
+        //Hot key
+        RegisterHotKeyClass _RegisKey = new RegisterHotKeyClass();
+        System.Threading.Thread updater;
+
+        //Software
+        Get software_info = new Get();
+        public tray()
+        {
+            // Set process-wide before any request is made. Assigning SecurityProtocol replaces the
+            // whole set, so only TLS 1.2 is offered from here on.
+            System.Net.ServicePointManager.Expect100Continue = true;
+            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
+            // Any failure while loading the license is caught so the tray still starts; license
+            // then stays null and the error goes only to the console.
+            try
+            {
+                software_info.App_id = 17;
+                software_info.App_title = "Free Snipping Tool Pro Features";
+
+                string aa = software_info.RSAPublicKey();
+                _licenseManager = new ProductLicenseManager(aa);
+
+                // The license is looked up by the ID and title joined with no separator between
+                // them.
+                license = _licenseManager.LoadLicense(software_info.ID().ToString() + software_info.Title());
+            }
+            catch (Exception e)
+            {
+                Console.Write(e.ToString());
+            }
+
+            InitializeComponent();
+
+            // Zero opacity plus minimized keeps the form itself invisible, so the tray icon is the
+            // only visible UI.
+            Opacity = 0;
+            WindowState = FormWindowState.Minimized;
+
+            if (Args != null)
+            {
+                ProcessParameters(null, Args);
+                Args = null;
+            }
+
+            LoadSettings();
+            Shown += new EventHandler(Tray_Shown);
+        }
+
+        ProductLicense license;
+        ProductLicenseManager _licenseManager;
+
+        private IContainer components;
+        private ContextMenuStrip contextMenuStrip1;
+        private ToolStripMenuItem btnTakeSnip;
+        private ToolStripMenuItem optionsToolStripMenuItem;
+        private ToolStripMenuItem exitToolStripMenuItem;
+        private NotifyIcon trayIcon;
+        private ToolStripMenuItem delayToolStripMenuItem;
+        private ToolStripMenuItem optionNoDelay;
+        private ToolStripMenuItem option1s;
+        private ToolStripMenuItem option2s;
+        private ToolStripMenuItem option3s;
+        private ToolStripMenuItem option4s;
+        private ToolStripMenuItem option5s;
+        private ToolStripMenuItem updateToolStripMenuItem1;
+        private ToolStripMenuItem historyToolStripMenuItem;
+        private ToolStripMenuItem goProToolStripMenuItem;
+        private ToolStripMenuItem watermarkSnipsToolStripMenuItem;
+        private ToolStripMenuItem bulkWatermarkToolStripMenuItem;
+        private ToolStripMenuItem aboutToolStripMenuItem1;
+        private ToolStripMenuItem updateToolStripMenuItem;
+        private ToolStripMenuItem feedbackToolStripMenuItem1;
+        private ToolStripMenuItem aboutSoftwareToolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripSeparator toolStripSeparator2;
+    }
+}

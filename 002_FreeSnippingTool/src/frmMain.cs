@@ -1,0 +1,1040 @@
+using Free_Snipping_Tool.Classes;
+using Free_Snipping_Tool.Utils;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using Utils;
+
+namespace Free_Snipping_Tool
+{
+    public partial class frmMain : Form
+    {
+        public frmMain()
+        {
+            InitializeComponent();
+            string[] args = Environment.GetCommandLineArgs();
+            if (args.Length > 1)
+            {
+                // With the /autoStart argument the form starts minimized and the toolbar is placed
+                // at (100, 100). Otherwise defaultLocation stays at (0, 0).
+                if(args[1] == "/autoStart")
+                {
+                    this.WindowState = FormWindowState.Minimized;
+                    this.defaultLocation = new Point(100, 100);
+                }
+            }
+
+            notifyIcon1.ContextMenuStrip = contextMenuStrip1;
+            // Show and Exit on the tray menu are wired here because the designer attaches no Click
+            // handlers to them.
+            this.mainToolStripMenuItem.Click += new EventHandler(this.mainToolStripMenuItem_Click);
+            this.exitToolStripMenuItem.Click += new EventHandler(this.exitToolStripMenuItem_Click);
+        }
+        private string ftpLink = "";
+        private string dropboxLink = "";
+        private string googledriveLink = "";
+        private string onedriveLink = "";
+        private string s3Link = "";
+        private string webrequestLink = "";
+
+        private bool optemizeImages = true;
+        private bool printScreen = true;
+        private bool openFileLocation = true;
+        private string filenameFormat = "";
+        private RegisterHotKeyClass _RegisKey = new RegisterHotKeyClass();
+
+        private string saveAs = "";
+        private string outputFolder = "";
+
+        private List<Tuple<Point, Point>> _lines = new List<Tuple<Point, Point>>();
+        private Point _origin = Point.Empty;
+        private Point _terminus = Point.Empty;
+
+        List<Tuple<Point, Point>> circle_lines = new List<Tuple<Point, Point>>();
+        private Pen _Pen = new Pen(Color.Black);
+
+        private List<Point> pList = new List<Point>();
+        private List<List<Point>> hLines = new List<List<Point>>();
+        protected Rectangle _selection = Rectangle.Empty;
+
+        private bool uploadAuto = true;
+
+        private SaveFileDialog sfd;
+        private string fileName;
+        private string filePath;
+        private string tempFilePath;
+        private string extension;
+        private string fstLink;
+
+        private int delay;
+
+        private Color highlighterColor;
+        private Color penColor;
+
+        private Bitmap originalImage;
+
+        private int lineSize;
+
+        private bool showSaveFileOption;
+
+        private bool uploadManual;
+
+        FolderBrowserDialog fbd;
+
+        private bool ftpUpload;
+        private bool dropboxUpload;
+        private bool googledriveUpload;
+        private bool webrequestUpload;
+
+        private bool allowClose;
+
+        private IntPtr penCursor;
+        private IntPtr highlighterCursor;
+        private const int IMAGE_CURSOR = 2;
+        private const uint LR_LOADFROMFILE = 16;
+
+        private Point defaultLocation;
+        private Thread t;
+
+        private bool showCustomCursor;
+        private bool draw;
+        private Color color;
+        private int _x;
+        private int _y;
+        private int _w;
+        private int _h;
+        private IntPtr cursor;
+
+        private bool pen;
+        private bool highlighter;
+        private bool line;
+        private bool circle;
+        private bool rectangle;
+        private bool arrow;
+
+        private Point start;
+        private Point end;
+
+        private bool spacePressed;
+        private bool clearDrawing;
+        private bool spaceUpped;
+
+        [DllImport("user32.dll", EntryPoint = "LoadImage", CharSet = CharSet.Auto, SetLastError = true)]
+        internal static extern IntPtr LoadImage(IntPtr hinst, string lpszName, uint uType, int cxDesired, int cyDesired, uint fuLoad);
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                const int CS_NOCLOSE = 0x200;
+                CreateParams parameters = base.CreateParams;
+
+                // CS_NOCLOSE is a window class style that disables the Close item in the system
+                // menu. Closing is instead routed through OnFormClosing and allowClose.
+                parameters.ClassStyle = parameters.ClassStyle | CS_NOCLOSE;
+
+                return parameters;
+            }
+        }
+
+        private string ftpAddress = "";
+        private string ftpUsername = "";
+        private string ftpPassword = "";
+        private string ftpFinalUrl = "";
+        
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Unless allowClose has been set, a close request only minimizes the form and is
+            // cancelled, so the app stays alive in the tray. Exit and Dispose are the only places
+            // shown that set allowClose.
+            if(!allowClose)
+            {
+                this.WindowState = FormWindowState.Minimized;
+                e.Cancel = true;
+            }
+            
+        }
+
+        //Show myself
+        private void mainToolStripMenuItem_Click(Object sender, EventArgs e)
+        {
+            // Show yourself (the hidden form)
+            this.ShowMe();
+        }
+
+        //Close the app
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Close the form, which closes the application.
+            this.allowClose = true;
+            // allowClose must be set before Close(), or OnFormClosing would cancel this close too.
+            this.Close();
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            //  Restore app and bring it to the front
+            if (m.Msg == SingleInstance.WM_SHOWFIRSTINSTANCE)
+            {
+                ShowMe();
+            }
+            else
+                base.WndProc(ref m);
+        }
+
+        private void ShowMe()
+        {
+            // Make sure we are visible.
+            if (WindowState == FormWindowState.Minimized)
+            {
+                Show();
+                WindowState = FormWindowState.Normal;
+            }
+            // Else if we are already visible, simply bring our application to the foreground.
+            this.WindowState = FormWindowState.Normal;
+            BringToFront();
+            Activate();
+            // Setting TopMost and then clearing it raises the window above the others once,
+            // without leaving it pinned on top.
+            this.TopMost = true;
+            this.TopMost = false;
+            //Show in taskbar
+            ShowInTaskbar = true;
+
+        }
+
+        private void btnOptions_Click(object sender, EventArgs e)
+        {
+            frmOptions options = new frmOptions();
+            options.ShowDialog();
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            // The pause gives the hidden window time to leave the screen before the snip overlay
+            // captures it.
+            System.Threading.Thread.Sleep(500);
+            frmSnip snip = new frmSnip();
+
+            // The snip dialog is shown only when this form is not minimized.
+            if (WindowState != FormWindowState.Minimized)
+            {
+                snip.ShowDialog();
+                this.Show();
+            }
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            // Whatever layout was loaded from resources, the toolbar is moved to defaultLocation.
+            if (toolStrip1.Location != defaultLocation)
+            {
+                toolStrip1.Location = defaultLocation;
+            }
+
+            // A size of 0, 0 together with LR_LOADFROMFILE loads the cursor file at its own size.
+            // If the file is missing, the handle is IntPtr.Zero.
+            penCursor = LoadImage(System.IntPtr.Zero, Application.StartupPath + "\\Resources\\pencursor.cur", IMAGE_CURSOR, 0, 0, LR_LOADFROMFILE);
+            highlighterCursor = LoadImage(System.IntPtr.Zero, Application.StartupPath + "\\Resources\\highlightercursor.cur", IMAGE_CURSOR, 0, 0, LR_LOADFROMFILE);
+            LoadSettings();
+        }
+
+        #region Capture
+
+        private void Save(Bitmap bitmap)
+        {
+            try
+            {
+                string defaultFilesSaveLocation = this.outputFolder;
+
+                // A SaveAs setting of "1" asks for a path with a dialog. Any other value saves
+                // under a random name in outputFolder.
+                if (this.saveAs == "1")
+                {
+                    sfd.ShowDialog(this);
+                    // A cancelled dialog leaves FileName empty, and then nothing is saved.
+                    if (sfd.FileName.Length > 1)
+                    {
+                        defaultFilesSaveLocation = Path.GetDirectoryName(sfd.FileName);
+                        // When ShowSaveFileOption is on, the folder the user picked becomes the
+                        // new outputFolder.
+                        if (this.showSaveFileOption && sfd.InitialDirectory != defaultFilesSaveLocation)
+                        {
+                            this.outputFolder = defaultFilesSaveLocation;
+                        }
+
+                        fileName = Path.GetFileName(sfd.FileName);
+
+                        //Captures the bitmap and saves it to the users computer
+                        bitmap.Save(sfd.FileName);
+                    }
+                }
+                else
+                {
+                    if (this.printScreen)
+                    {
+                        fileName = this.uniqueName(".png");
+                    }
+                    else
+                    {
+                        fileName = this.uniqueName(".png");
+                    }
+
+                    string newFileName = outputFolder + @"\" + fileName;
+
+                    // Save the screenshot to the specified path
+                    bitmap.Save(newFileName);
+                }
+
+
+
+                // Opens outputFolder in Explorer after every save, whichever branch wrote the
+                // file.
+                if (openFileLocation == true)
+                {
+                    //Show the location of the file
+                    System.Diagnostics.Process.Start(outputFolder);
+                }
+
+                // The extension is built from the image format's name. For example, "Png" becomes
+                // ".png". Only the text before any comma is kept, and square brackets are removed.
+                extension = "." + bitmap.RawFormat.ToString().ToLower().Split(new char[] { ',' }).First().Replace("[", "").Trim();
+                filePath = outputFolder + @"\" + fileName;
+
+            }
+            catch (Exception am_ex)
+            {
+                MessageBox.Show(am_ex.Message);
+            }
+        }
+
+        //Fst
+        private async void fstUploadService(string filePath)
+        {
+            try
+            {
+                #region Optemize image
+                OptemizeImage optemizeImage = new OptemizeImage();
+                // Waits for the optimizer to finish before copying. Any failure is ignored, so the
+                // upload goes ahead with the file as it is.
+                optemizeImage.Optemize(filePath).Wait();
+                #endregion
+            }
+            catch { }
+
+            Dictionary<bool, string> response = new Dictionary<bool, string>();
+
+            var fstLinks = new List<string>();
+            Temp tempDirectory = new Temp();
+            // The upload works on a copy with a fresh random name in a temp folder, so the saved
+            // file is left untouched.
+            string tempFilePath = Path.Combine(tempDirectory.CreateFolder(), uniqueName(Path.GetExtension(filePath)));
+            File.Copy(filePath, tempFilePath);
+            fst fstService = new fst();
+            response = await fstService.Upload(tempFilePath);
+            // The service answers with a dictionary keyed by the success flag. Only its first
+            // entry is read, and an empty response throws here.
+            fstLinks.Add(string.Format("FreeSnippingTool,{0},{1}", response.First().Key, response.First().Value));
+
+            if (response.First().Key)
+            {
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    finish("free snipping", response.First().Value);
+                }));
+            }
+            else
+            {
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    notifyIcon1.ShowBalloonTip(5, "Uploading failed!", response.First().Value, ToolTipIcon.Error);
+                }));
+            }
+
+            // Each upload service stores its own link-saving thread in the shared field t. The
+            // last one started replaces the earlier ones, and only that one is paused by the save
+            // handlers.
+            t = new Thread(FreeSnippingToolLinkUtil.Save);
+            t.Start();
+        }
+        //FTP
+        private void ftpUploadService(string filePath)
+        {
+            try
+            {
+                // With no FTP address configured, nothing is attempted and only the failure
+                // balloon is shown.
+                if (ftpAddress != "")
+                {
+                    UploadFTP ftp = new UploadFTP(ftpAddress, ftpUsername, ftpPassword);
+                    // ftpFinalUrl is optional. When it is blank, the one-argument upload overload
+                    // is used.
+                    if (!string.IsNullOrWhiteSpace(ftpFinalUrl))
+                        ftp.Upload(filePath, ftpFinalUrl);
+                    else
+                        ftp.Upload(filePath);
+
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        finish("ftp", ftpFinalUrl);
+                    }));
+                }
+                else
+                {
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        notifyIcon1.ShowBalloonTip(5, "Uploading failed!", "The image could not be uploaded to: ftp", ToolTipIcon.Error);
+                    }));
+                }
+            }
+            catch (Exception)
+            {
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    notifyIcon1.ShowBalloonTip(5, "Uploading failed!", "The image could not be uploaded to: ftp", ToolTipIcon.Error);
+                }));
+                // After the balloon the exception is rethrown, so on failure the FTP link thread
+                // below is never started.
+                throw;
+            }
+            t = new Thread(FtpLinkUtil.Save);
+            t.Start();
+        }
+        //Dropbox
+        private async void dropboxUploadService(string filePath)
+        {
+            Dictionary<bool, string> response = new Dictionary<bool, string>();
+            var dropboxLinks = new List<string>();
+            // The Dropbox upload runs only when its setting is on. The link-saving thread starts
+            // either way.
+            if (this.dropboxUpload)
+            {
+                Temp tempDirectory = new Temp();
+                string tempFilePath = Path.Combine(tempDirectory.CreateFolder(), uniqueName(Path.GetExtension(filePath)));
+                File.Copy(filePath, tempFilePath);
+                dropbox dropbox = new dropbox();
+                response = await dropbox.Upload(tempFilePath);
+                dropboxLinks.Add(string.Format("Dropbox,{0},{1}", response.First().Key, response.First().Value));
+
+                if (response.First().Key)
+                {
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        finish("dropbox", response.First().Value);
+                    }));
+                }
+                else
+                {
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        notifyIcon1.ShowBalloonTip(5, "Uploading failed!", response.First().Value, ToolTipIcon.Error);
+                    }));
+                }
+            }
+
+            t = new Thread(DropboxLinkUtil.Save);
+            t.Start();
+        }
+
+        //GoogleDrive
+        private async void googledriveUploadService(string filePath)
+        {
+            Dictionary<bool, string> response = new Dictionary<bool, string>();
+            var googleLinks = new List<string>();
+            // The Google Drive upload runs only when its setting is on. The link-saving thread
+            // starts either way.
+            if (this.googledriveUpload)
+            {
+                Temp tempDirectory = new Temp();
+                string tempFilePath = Path.Combine(tempDirectory.CreateFolder(), uniqueName(Path.GetExtension(filePath)));
+                File.Copy(filePath, tempFilePath);
+                googledrive googledrive = new googledrive();
+
+                response = await googledrive.Upload(tempFilePath);
+                googleLinks.Add(string.Format("Google Drive,{0},{1}", response.First().Key, response.First().Value));
+
+                if (response.First().Key)
+                {
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        finish("googledrive", response.First().Value);
+                    }));
+                }
+                else
+                {
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        notifyIcon1.ShowBalloonTip(5, "Uploading failed!", response.First().Value, ToolTipIcon.Error);
+                    }));
+                }
+            }
+
+            t = new Thread(GoogleDriveLinkUtil.Save);
+            t.Start();
+        }
+
+        //Webrequest
+        private void webrequestUploadService(string filePath)
+        {
+            // The WebRequest target always reports failure and uploads nothing.
+            this.Invoke((MethodInvoker)(() =>
+            {
+                notifyIcon1.ShowBalloonTip(5, "Uploading failed!", "The image could not be uploaded to: WebRequest", ToolTipIcon.Error);
+            }));
+        }
+
+        private void finish(string title, string message)
+        {
+            this.Invoke((MethodInvoker)(() =>
+            {
+                // The returned link is put on the clipboard only when it is non-empty. Either way
+                // the loading animation stops.
+                notifyIcon1.ShowBalloonTip(5, "Uploading done!", "The image has been uploaded to: " + title, ToolTipIcon.Info);
+                if (!string.IsNullOrEmpty(message))
+                    Clipboard.SetText(message);
+                //Stop loading animation
+                loading.Visible = false;
+                timer1.Stop();
+                label5.Visible = false;
+            }));
+        }
+
+        private void SaveToFTP(string file)
+        {
+            FreeSnippingToolLinkUtil.Save();
+        }
+
+        private void LoadSettings()
+        {
+            this.Subscribe();
+            //Checked the auto copy settings option
+            this.uploadAuto = Properties.Settings.Default.AutoSave;
+            //FileName formatting
+            this.filenameFormat = Properties.Settings.Default.SaveFormat;
+            this.showSaveFileOption = Properties.Settings.Default.ShowSaveFileOption;
+
+            this.printScreen = Properties.Settings.Default.Print_Sreen;
+            this.openFileLocation = Properties.Settings.Default.OpenFileLocation;
+
+            this.optemizeImages = Properties.Settings.Default.OptimizeImages;
+
+            this.saveAs = Properties.Settings.Default.SaveAs;
+            this.outputFolder = Properties.Settings.Default.OutputFolder;
+
+            this.dropboxLink = Properties.Settings.Default.dropboxLink;
+            this.googledriveLink = Properties.Settings.Default.googledriveLink;
+            this.onedriveLink = Properties.Settings.Default.onedriveLink;
+            this.s3Link = Properties.Settings.Default.s3Link;
+            this.webrequestLink = Properties.Settings.Default.webrequestLink;
+
+            this.ftpLink = Properties.Settings.Default.ftpLink;
+            this.fstLink = Properties.Settings.Default.fstLink;
+
+            // Each copy-link menu item appears only for a link stored in settings. The Links
+            // button appears if any link is stored.
+            if (fstLink != "")
+            {
+                copyFreeSnippingToolLinkToolStripMenuItem.Visible = true;
+                btnLinks.Visible = true;
+            }
+
+            if (ftpLink != "")
+            {
+                btnLinks.Visible = true;
+                copyFTPLinkToolStripMenuItem1.Visible = true;
+            }
+
+            if (dropboxLink != "")
+            {
+                btnLinks.Visible = true;
+                copyDropboxLinkToolStripMenuItem1.Visible = true;
+            }
+            if (googledriveLink != "")
+            {
+                btnLinks.Visible = true;
+                copyGoogleDriveLinkToolStripMenuItem1.Visible = true;
+            }
+            if (onedriveLink != "")
+            {
+                btnLinks.Visible = true;
+                copyOneDriveLinkToolStripMenuItem1.Visible = true;
+            }
+            if (s3Link != "")
+            {
+                btnLinks.Visible = true;
+                copyS3LinkToolStripMenuItem1.Visible = true;
+            }
+            if (webrequestLink != "")
+            {
+                btnLinks.Visible = true;
+                copyWebRequestLinkToolStripMenuItem1.Visible = true;
+            }
+
+            this.highlighterColor = Properties.Settings.Default.HighlighterColor;
+            this.penColor = Properties.Settings.Default.PenColor;
+
+            this.lineSize = Properties.Settings.Default.Line_Size;
+
+            this.uploadManual = Properties.Settings.Default.ManuallyTriggerUpload;
+
+            this.ftpAddress = Properties.Settings.Default.ftpAddress;
+            this.ftpUsername = Properties.Settings.Default.ftpUsername;
+            this.ftpPassword = Properties.Settings.Default.ftpPassword;
+            this.ftpFinalUrl = Properties.Settings.Default.ftpFinalUrl;
+
+            this.dropboxUpload = Properties.Settings.Default.dropboxUpload;
+            this.googledriveUpload = Properties.Settings.Default.googledrivelUpload;
+            this.webrequestUpload = Properties.Settings.Default.webrequestUpload;
+        }
+
+        #endregion
+
+        private void frmMain_Activated(object sender, EventArgs e)
+        {
+        }
+
+        #region copylinks
+
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // Specify that the link was visited.
+            this.linkLabel1.LinkVisited = true;
+
+            // Navigate to a URL.
+            System.Diagnostics.Process.Start(fstLink);
+        }
+        private void copyDrToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Clipboard.Clear();
+            Clipboard.SetText(dropboxLink);
+        }
+        private void copyFTPLinkToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Clipboard.Clear();
+            Clipboard.SetText(ftpLink);
+        }
+
+        private void copyDropboxLinkToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Clipboard.Clear();
+            Clipboard.SetText(dropboxLink);
+        }
+
+        private void copyGoogleDriveLinkToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Clipboard.Clear();
+            Clipboard.SetText(googledriveLink);
+        }
+
+        private void copyOneDriveLinkToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Clipboard.Clear();
+            Clipboard.SetText(onedriveLink);
+        }
+
+        private void copyS3LinkToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Clipboard.Clear();
+            Clipboard.SetText(s3Link);
+        }
+
+        private void copyWebRequestLinkToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Clipboard.Clear();
+            Clipboard.SetText(webrequestLink);
+        }
+        #endregion
+        private void delayStart(object sender, EventArgs e)
+        {
+            var delaySelectedItem = (ToolStripMenuItem)sender;
+            string delaySelected = delaySelectedItem.Tag.ToString();
+
+            btnDelay.Text = delaySelectedItem.Text;
+
+            // Menu Tags "0" to "5" map to seconds of delay in milliseconds, so "3" gives 3000. Any
+            // other tag leaves delay as it was.
+            switch (delaySelected)
+            {
+                case "0":
+                    delay = 0;
+                    break;
+                case "1":
+                    delay = 1000;
+                    break;
+                case "2":
+                    delay = 2000;
+                    break;
+                case "3":
+                    delay = 3000;
+                    break;
+                case "4":
+                    delay = 4000;
+                    break;
+                case "5":
+                    delay = 5000;
+                    break;
+            }
+        }
+
+        private void btnCopy_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetImage(pictureBox1.Image);
+        }
+
+        /// <summary>
+        /// The pen colour, highlighter colour and line size are written to settings on every close
+        /// attempt, even one that only minimizes.
+        /// </summary>
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Change mouse pointer to the standard arrow when the app is closed.
+            this.Cursor = Cursors.Default;
+
+            //Save settings
+            Properties.Settings.Default.PenColor = penColor;
+            Properties.Settings.Default.Line_Size = lineSize;
+            Properties.Settings.Default.HighlighterColor = highlighterColor;
+            Properties.Settings.Default.Save();
+        }
+
+        private void saveUploadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The background link thread is paused while the image is written and resumed
+            // afterwards.
+            if (t != null && t.IsAlive)
+            {
+                t.Suspend();
+            }
+
+            Save((Bitmap)pictureBox1.Image);
+            fstLinkUtil.Copy(fileName);
+
+            if (t != null && t.IsAlive)
+            {
+                t.Resume();
+            }
+        }
+
+        private void savToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (t != null && t.IsAlive)
+            {
+                t.Suspend();
+            }
+            Save((Bitmap)pictureBox1.Image);
+
+            if (t != null && t.IsAlive)
+            {
+                t.Resume();
+            }
+        }
+
+        public string uniqueName(string extension)
+        {
+            // The name is 8 random characters plus the extension, such as "aB3xK9mQ.png".
+            return randomString(8) + extension;
+        }
+
+        private string randomString(int length)
+        {
+            const string allowedChars = "abcdefghijkmnopqrstuvwxyzABCDEFGHJKLMNOPQRSTUVWXYZ023456789";
+            if (length < 0)
+            {
+                return "";
+            }
+            Random random = new Random();
+            return new string(Enumerable.Repeat(allowedChars, length).Select(s => s[random.Next(s.Length)]).ToArray());
+        }
+
+        private void editPicture_Click(object sender, EventArgs e)
+        {
+            frmEdit frmeditor = new frmEdit((Bitmap)pictureBox1.Image, outputFolder);
+            frmeditor.Show();
+        }
+
+        #region Pencil
+
+        private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
+        {
+        }
+
+
+
+        private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void pictureBox1_MouseLeave(object sender, EventArgs e)
+        {
+        }
+
+        private void pictureBox1_MouseEnter(object sender, EventArgs e)
+        {
+        }
+
+        public Rectangle Selection
+        {
+            get { return _selection; }
+            protected set { _selection = value; }
+        }
+
+        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        {
+        }
+        #endregion
+
+        private void copyFreeSnippingToolLinkToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Clipboard.Clear();
+            Clipboard.SetText(fstLink);
+        }
+
+        #region EditingTools
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnLine_Click(object sender, EventArgs e)
+        {
+            line = true;
+        }
+
+        private void btnCircle_Click(object sender, EventArgs e)
+        {
+            circle = true;
+        }
+
+        private void btnRectangle_Click(object sender, EventArgs e)
+        {
+            rectangle = true;
+        }
+
+        private void btnArrow_Click(object sender, EventArgs e)
+        {
+            arrow = true;
+        }
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            // The pen button toggles on and off, and turning it either way clears the highlighter
+            // button.
+            if (btnPen.Checked)
+            {
+                btnPen.Checked = false;
+                pen = false;
+            }
+            else
+            {
+                btnPen.Checked = true;
+                pen = true;
+            }
+
+            this.btnHighlight.Checked = false;
+        }
+        #endregion
+
+        /// <summary>
+        /// The position is found by adding the Bounds offset of the control and of every parent up
+        /// to the top. A control at (10, 5) inside a panel at (0, 40) gives (10, 45), plus the
+        /// form's own location.
+        /// </summary>
+        public Point GetPositionInForm(Control ctrl)
+        {
+            if (!ctrl.IsHandleCreated)
+                // you probably called this method too
+                // early and an InvalidOperationException
+                // will be thrown. Better throw it on your
+                // own or return a default value.
+                throw new InvalidOperationException("Control.Handle not yet created!");
+
+            // determine absolute position of the ctrl control
+            Point location = new Point(0, 0);
+            location.X = ctrl.Bounds.X;
+            location.Y = ctrl.Bounds.Y;
+            while ((ctrl = ctrl.Parent) != null)
+            {
+                // by adding up the control's offset within
+                // it's parents
+                location.X += ctrl.Bounds.X;
+                location.Y += ctrl.Bounds.Y;
+            }
+            return location;
+        }
+
+        #region LineWidth Control
+        private void lineWidthControl1_MouseLeave(object sender, EventArgs e)
+        {
+            hideWidthControl();
+        }
+
+        private void frmMain_Click(object sender, EventArgs e)
+        {
+            hideWidthControl();
+        }
+
+        protected void UserControl_ButtonClick(object sender, EventArgs e)
+        {
+            hideWidthControl();
+        }
+
+        private void pictureBox1_Click(object sender, EventArgs e)
+        {
+            hideWidthControl();
+        }
+
+        private void hideWidthControl()
+        {
+            // The width picker is hidden by moving it above the visible area. The value chosen
+            // there is kept as lineSize.
+            lineWidthControl1.Location = new Point(0, -81);
+            // The picker's value is read only when it is hidden, so lineSize lags until then.
+            this.lineSize = this.lineWidthControl1.lineSize;
+            this.btnSelectLineSize.Checked = false;
+        }
+
+        #endregion
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (t != null && t.IsAlive)
+            {
+                t.Suspend();
+            }
+
+            Save((Bitmap)pictureBox1.Image);
+
+            if (t != null && t.IsAlive)
+            {
+                t.Resume();
+            }
+        }
+
+        private void btnUpload_Click(object sender, EventArgs e)
+        {
+            //Start loading animation
+            loading.Visible = true;
+            timer1.Start();
+            label5.Visible = true;
+
+            // The upload to this host always runs. FTP and WebRequest are gated here, while
+            // Dropbox and Google Drive check their own settings inside.
+            fstUploadService(filePath);
+            if (ftpUpload)
+                ftpUploadService(filePath);
+            dropboxUploadService(filePath);
+            googledriveUploadService(filePath);
+            if (webrequestUpload)
+                webrequestUploadService(filePath);
+        }
+
+        private void notifyIcon1_DoubleClick(object sender, EventArgs e)
+        {
+            Show();
+            //Set focus
+            this.WindowState = FormWindowState.Normal;
+            // Double-clicking the tray icon restores the window and hides the tray icon.
+            notifyIcon1.Visible = false;
+            TopMost = true;
+            BringToFront();
+            Activate();
+            TopMost = false;
+            //Show in taskbar
+            ShowInTaskbar = true;
+        }
+
+        private void btnTakeSnip_Click(object sender, EventArgs e)
+        {
+            this.Hide();
+            this.btnNew_Click(sender, e);
+        }
+
+        private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            //Open
+            Process.Start("https://feedback.example/issues/");
+        }
+
+        private void frmMain_KeyDown(object sender, KeyEventArgs e)
+        {
+            // spacePressed is set while the Ctrl key is held and cleared when it is released.
+            if (e.KeyCode == Keys.ControlKey)
+                spacePressed = true;
+        }
+
+        private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            //Show options
+            frmOptions options = new frmOptions();
+            options.ShowDialog();
+        }
+
+        /// <summary>
+        /// Keeps at least 40 pixels of the form on its screen. On a screen spanning 0 to 1920, an X
+        /// of 1900 is moved to 1880, and an X below 40 is moved to 0.
+        /// </summary>
+        private void insureVisible()
+        {
+            // used to stop forms from displaying off screen
+            const int minVisible = 40;
+
+            // desktop bounds
+            int left = Screen.GetBounds(this).Left;
+            int top = Screen.GetBounds(this).Top;
+            int right = Screen.GetBounds(this).Right;
+            int bottom = Screen.GetBounds(this).Bottom;
+
+            // determing dragging direction
+
+            // close to left edge of the screen
+            bool dragLeft = (this.Location.X < (left + minVisible));
+
+            // close to the right
+            bool dragRight = Location.X > (right - minVisible);
+
+            // close to the top (ignores title bar height)
+            bool dragTop = Location.Y < (top + minVisible);
+
+            // close to the bottom
+            bool dragBottom = Location.Y > (bottom - minVisible);
+
+            // adjust horizontal position
+            if (dragLeft)
+                Location = new Point(left, Location.Y);
+            else if (dragRight)
+                Location = new Point(right - minVisible, Location.Y);
+
+            // adjust vertical position
+            if (dragTop)
+                Location = new Point(Location.X, top);
+            else if (dragBottom)
+                Location = new Point(Location.X, bottom - minVisible);
+        }
+
+        private void frmMain_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Character code 2 is what Ctrl+B produces in KeyPress, so Ctrl+B triggers an upload.
+            if(e.KeyChar == (char)2)
+            {
+                //CTRL+B Upload file
+                btnUpload.PerformClick();
+            }
+        }
+
+        private void frmMain_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.ControlKey)
+                spacePressed = false;
+        }
+    }
+}
