@@ -336,6 +336,7 @@ namespace Free_Snipping_Tool
             this.btnHighlight.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             resources.ApplyResources(this.btnHighlight, "btnHighlight");
             this.btnHighlight.Name = "btnHighlight";
+            this.btnHighlight.Click += new System.EventHandler(this.btnHighlight_Click);
             // 
             // btnPen
             // 
@@ -356,6 +357,7 @@ namespace Free_Snipping_Tool
             this.btnSelectLineSize.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             resources.ApplyResources(this.btnSelectLineSize, "btnSelectLineSize");
             this.btnSelectLineSize.Name = "btnSelectLineSize";
+            this.btnSelectLineSize.Click += new System.EventHandler(this.btnSelectLineSize_Click);
             // 
             // icons
             // 
@@ -402,6 +404,7 @@ namespace Free_Snipping_Tool
             this.pictureBox1.MouseLeave += new System.EventHandler(this.pictureBox1_MouseLeave);
             this.pictureBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseMove);
             this.pictureBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseUp);
+            this.pictureBox1.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox1_Paint);
             // 
             // label1
             // 
@@ -469,6 +472,7 @@ namespace Free_Snipping_Tool
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "frmMain";
             this.Activated += new System.EventHandler(this.frmMain_Activated);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.Click += new System.EventHandler(this.frmMain_Click);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMain_KeyDown);

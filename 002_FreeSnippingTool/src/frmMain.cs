@@ -36,6 +36,8 @@ namespace Free_Snipping_Tool
             // handlers to them.
             this.mainToolStripMenuItem.Click += new EventHandler(this.mainToolStripMenuItem_Click);
             this.exitToolStripMenuItem.Click += new EventHandler(this.exitToolStripMenuItem_Click);
+            // A chosen line width hides the width picker again.
+            this.lineWidthControl1.ButtonClick += new EventHandler(this.UserControl_ButtonClick);
         }
         private string ftpLink = "";
         private string dropboxLink = "";
@@ -159,7 +161,7 @@ namespace Free_Snipping_Tool
                 this.WindowState = FormWindowState.Minimized;
                 e.Cancel = true;
             }
-            
+            base.OnFormClosing(e);
         }
 
         //Show myself
@@ -189,7 +191,7 @@ namespace Free_Snipping_Tool
                 base.WndProc(ref m);
         }
 
-        private void ShowMe()
+        internal void ShowMe()
         {
             // Make sure we are visible.
             if (WindowState == FormWindowState.Minimized)
@@ -220,16 +222,19 @@ namespace Free_Snipping_Tool
         {
             this.Hide();
             // The pause gives the hidden window time to leave the screen before the snip overlay
-            // captures it.
-            System.Threading.Thread.Sleep(500);
+            // captures it; the delay chosen in the Delay menu is added to it.
+            System.Threading.Thread.Sleep(500 + delay);
             frmSnip snip = new frmSnip();
 
-            // The snip dialog is shown only when this form is not minimized.
-            if (WindowState != FormWindowState.Minimized)
+            // The snip is taken from the toolbar and from the tray alike; a taken snip becomes the
+            // picture and the original that Reset restores.
+            snip.ShowDialog();
+            if (snip.Snip != null)
             {
-                snip.ShowDialog();
-                this.Show();
+                originalImage = snip.Snip;
+                pictureBox1.Image = new Bitmap(originalImage);
             }
+            this.ShowMe();
         }
 
         private void frmMain_Load(object sender, EventArgs e)
@@ -401,9 +406,9 @@ namespace Free_Snipping_Tool
                 {
                     notifyIcon1.ShowBalloonTip(5, "Uploading failed!", "The image could not be uploaded to: ftp", ToolTipIcon.Error);
                 }));
-                // After the balloon the exception is rethrown, so on failure the FTP link thread
-                // below is never started.
-                throw;
+                // After the balloon the FTP upload stops there: its link thread below is never
+                // started, and the other uploads still run.
+                return;
             }
             t = new Thread(FtpLinkUtil.Save);
             t.Start();
@@ -482,13 +487,20 @@ namespace Free_Snipping_Tool
         }
 
         //Webrequest
-        private void webrequestUploadService(string filePath)
+        private async void webrequestUploadService(string filePath)
         {
-            // The WebRequest target always reports failure and uploads nothing.
-            this.Invoke((MethodInvoker)(() =>
+            Dictionary<bool, string> response = await UploadServices.WR_UploadAsync(filePath);
+            if (response.First().Key)
             {
-                notifyIcon1.ShowBalloonTip(5, "Uploading failed!", "The image could not be uploaded to: WebRequest", ToolTipIcon.Error);
-            }));
+                finish("webrequest", response.First().Value);
+            }
+            else
+            {
+                this.Invoke((MethodInvoker)(() =>
+                {
+                    notifyIcon1.ShowBalloonTip(5, "Uploading failed!", response.First().Value, ToolTipIcon.Error);
+                }));
+            }
         }
 
         private void finish(string title, string message)
@@ -593,12 +605,36 @@ namespace Free_Snipping_Tool
             this.dropboxUpload = Properties.Settings.Default.dropboxUpload;
             this.googledriveUpload = Properties.Settings.Default.googledrivelUpload;
             this.webrequestUpload = Properties.Settings.Default.webrequestUpload;
+            this.ftpUpload = Properties.Settings.Default.ftpUpload;
+        }
+
+        /// <summary>
+        /// Registers the Print Screen key when the Print_Sreen setting is on; the key takes a snip.
+        /// </summary>
+        private void Subscribe()
+        {
+            _RegisKey.StopHotKey();
+            _RegisKey.HotKey -= this.btnTakeSnip_Click;
+            if (Properties.Settings.Default.Print_Sreen)
+            {
+                _RegisKey.Keys = Keys.PrintScreen;
+                _RegisKey.ModKey = 0;
+                _RegisKey.HotKey += this.btnTakeSnip_Click;
+                _RegisKey.StartHotKey();
+            }
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            // While an upload is under way, each tick adds a dot to the label, up to three.
+            label5.Text = label5.Text.EndsWith("...") ? label5.Text.TrimEnd('.') : label5.Text + ".";
         }
 
         #endregion
 
         private void frmMain_Activated(object sender, EventArgs e)
         {
+            insureVisible();
         }
 
         #region copylinks
@@ -764,24 +800,85 @@ namespace Free_Snipping_Tool
 
         private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
         {
+            // A stroke or shape starts where the left button goes down, with a tool chosen.
+            draw = e.Button == MouseButtons.Left && pictureBox1.Image != null && (pen || highlighter || line || circle || rectangle || arrow);
+            start = end = e.Location;
         }
 
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
+            if (!draw) return;
+            if (pen || highlighter)
+            {
+                // Freehand: each move draws the piece from the last point onto the picture.
+                using (Graphics graphics = Graphics.FromImage(pictureBox1.Image))
+                using (Pen stroke = ToolPen())
+                {
+                    graphics.SmoothingMode = SmoothingMode.AntiAlias;
+                    graphics.DrawLine(stroke, start, e.Location);
+                }
+                start = e.Location;
+            }
+            end = e.Location;
+            pictureBox1.Invalidate();
         }
-
-
 
         private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
         {
+            if (!draw) return;
+            draw = false;
+            end = e.Location;
+            // A shape is drawn onto the picture once, from press to release.
+            if (!pen && !highlighter)
+            {
+                using (Graphics graphics = Graphics.FromImage(pictureBox1.Image))
+                {
+                    DrawShape(graphics);
+                }
+            }
+            pictureBox1.Invalidate();
         }
 
         private void pictureBox1_MouseLeave(object sender, EventArgs e)
         {
+            pictureBox1.Cursor = Cursors.Default;
         }
 
         private void pictureBox1_MouseEnter(object sender, EventArgs e)
         {
+            // The pen and highlighter cursors show over the picture when their files were loaded.
+            cursor = pen ? penCursor : highlighter ? highlighterCursor : IntPtr.Zero;
+            pictureBox1.Cursor = cursor != IntPtr.Zero ? new Cursor(cursor) : Cursors.Default;
+        }
+
+        /// <summary>
+        /// The pen colour at the line size, or the highlighter colour, translucent, at the line size.
+        /// </summary>
+        private Pen ToolPen()
+        {
+            Color color = highlighter ? Color.FromArgb(128, highlighterColor) : penColor;
+            Pen stroke = new Pen(color, lineSize);
+            stroke.StartCap = stroke.EndCap = highlighter ? LineCap.Flat : LineCap.Round;
+            return stroke;
+        }
+
+        private void DrawShape(Graphics graphics)
+        {
+            Rectangle bounds = Rectangle.FromLTRB(Math.Min(start.X, end.X), Math.Min(start.Y, end.Y), Math.Max(start.X, end.X), Math.Max(start.Y, end.Y));
+            using (Pen stroke = ToolPen())
+            {
+                if (line)
+                    graphics.DrawLine(stroke, start, end);
+                else if (circle)
+                    graphics.DrawEllipse(stroke, bounds);
+                else if (rectangle)
+                    graphics.DrawRectangle(stroke, bounds);
+                else if (arrow)
+                {
+                    stroke.CustomEndCap = new AdjustableArrowCap(4, 4);
+                    graphics.DrawLine(stroke, start, end);
+                }
+            }
         }
 
         public Rectangle Selection
@@ -792,6 +889,11 @@ namespace Free_Snipping_Tool
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
+            // While a shape is dragged, it is shown here before it is drawn onto the picture.
+            if (draw && !pen && !highlighter)
+            {
+                DrawShape(e.Graphics);
+            }
         }
         #endregion
 
@@ -804,31 +906,60 @@ namespace Free_Snipping_Tool
         #region EditingTools
         private void btnReset_Click(object sender, EventArgs e)
         {
+            // The snip comes back as it was captured, without drawings.
+            if (originalImage != null)
+            {
+                pictureBox1.Image = new Bitmap(originalImage);
+            }
         }
 
         private void btnLine_Click(object sender, EventArgs e)
         {
+            clearTools();
             line = true;
         }
 
         private void btnCircle_Click(object sender, EventArgs e)
         {
+            clearTools();
             circle = true;
         }
 
         private void btnRectangle_Click(object sender, EventArgs e)
         {
+            clearTools();
             rectangle = true;
         }
 
         private void btnArrow_Click(object sender, EventArgs e)
         {
+            clearTools();
             arrow = true;
+        }
+
+        /// <summary>
+        /// Only the tool chosen last draws: choosing one clears the others.
+        /// </summary>
+        private void clearTools()
+        {
+            pen = highlighter = line = circle = rectangle = arrow = false;
+            btnPen.Checked = btnHighlight.Checked = false;
+        }
+
+        private void btnHighlight_Click(object sender, EventArgs e)
+        {
+            // The highlighter button toggles like the pen button, and clears the pen.
+            bool on = !btnHighlight.Checked;
+            clearTools();
+            btnHighlight.Checked = highlighter = on;
         }
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             // The pen button toggles on and off, and turning it either way clears the highlighter
-            // button.
+            // and the shapes.
+            bool penChecked = btnPen.Checked;
+            clearTools();
+            btnPen.Checked = penChecked;
             if (btnPen.Checked)
             {
                 btnPen.Checked = false;
@@ -893,8 +1024,20 @@ namespace Free_Snipping_Tool
             hideWidthControl();
         }
 
+        private void btnSelectLineSize_Click(object sender, EventArgs e)
+        {
+            // The width picker opens in panel1 right under the button.
+            Point toolbar = GetPositionInForm(toolStrip1);
+            Point panel = GetPositionInForm(panel1);
+            panel1.Visible = true;
+            panel1.BringToFront();
+            lineWidthControl1.Location = new Point(toolbar.X + btnSelectLineSize.Bounds.X - panel.X, toolbar.Y + btnSelectLineSize.Bounds.Bottom - panel.Y);
+            this.btnSelectLineSize.Checked = true;
+        }
+
         private void hideWidthControl()
         {
+            panel1.Visible = false;
             // The width picker is hidden by moving it above the visible area. The value chosen
             // there is kept as lineSize.
             lineWidthControl1.Location = new Point(0, -81);
@@ -962,7 +1105,7 @@ namespace Free_Snipping_Tool
         private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //Open
-            Process.Start("https://feedback.example/issues/");
+            System.Diagnostics.Process.Start("https://feedback.example/issues/");
         }
 
         private void frmMain_KeyDown(object sender, KeyEventArgs e)

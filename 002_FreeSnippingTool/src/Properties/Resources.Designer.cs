@@ -926,6 +926,15 @@ namespace Free_Snipping_Tool.Properties
             }
         }
 
+        internal static System.Drawing.Bitmap loading_
+        {
+            get
+            {
+                object obj = new global::System.Resources.ResourceManager("Free_Snipping_Tool.Properties.Resources", typeof(Resources).Assembly).GetObject("loading_", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         private delegate System.Drawing.Bitmap FloatingRight2Provider();
         private delegate System.Drawing.Bitmap FloatingRight3Provider();
         private delegate System.Drawing.Bitmap FontAwesomeGooglePlusProvider();

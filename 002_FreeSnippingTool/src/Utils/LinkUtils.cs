@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Store = Free_Snipping_Tool.Properties.Settings;
+
+namespace Free_Snipping_Tool.Utils
+{
+    /// <summary>
+    /// Keeps a service's last link: in its setting, and as a row of the history database that
+    /// frmHistory reads.
+    /// </summary>
+    static class LinkHistory
+    {
+        public static string DbFile { get { return Application.StartupPath + "\\freesnippingtool.com.sqlite"; } }
+
+        public static SQLiteConnection Open()
+        {
+            SQLiteConnection con = new SQLiteConnection("Data Source=" + DbFile);
+            con.Open();
+            using (SQLiteCommand cmd = new SQLiteCommand("CREATE TABLE IF NOT EXISTS remote (id INTEGER PRIMARY KEY, service TEXT, url TEXT, date TEXT);" +
+                "CREATE TABLE IF NOT EXISTS local (id INTEGER PRIMARY KEY, path TEXT, date TEXT);", con))
+            {
+                cmd.ExecuteNonQuery();
+            }
+            return con;
+        }
+
+        public static void Save(string service, string setting, ref string pending)
+        {
+            string link = Interlocked.Exchange(ref pending, null);
+            if (string.IsNullOrEmpty(link)) return;
+            Store.Default[setting] = link;
+            Store.Default.Save();
+            using (SQLiteConnection con = Open())
+            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO remote (service, url, date) VALUES (@service, @url, @date)", con))
+            {
+                cmd.Parameters.AddWithValue("@service", service);
+                cmd.Parameters.AddWithValue("@url", link);
+                cmd.Parameters.AddWithValue("@date", DateTime.Now.ToString("s"));
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static string Link(Dictionary<bool, string> response)
+        {
+            return response.First().Key ? response.First().Value : null;
+        }
+    }
+
+    static class FreeSnippingToolLinkUtil
+    {
+        static string pending;
+        public static void Uploaded(Dictionary<bool, string> response) { pending = LinkHistory.Link(response) ?? pending; }
+        public static void Save() { LinkHistory.Save("Free Snipping Tool", "fstLink", ref pending); }
+    }
+
+    static class FtpLinkUtil
+    {
+        static string pending;
+        public static void Uploaded(Dictionary<bool, string> response) { pending = LinkHistory.Link(response) ?? pending; }
+        public static void Save() { LinkHistory.Save("FTP", "ftpLink", ref pending); }
+    }
+
+    static class DropboxLinkUtil
+    {
+        static string pending;
+        public static void Uploaded(Dictionary<bool, string> response) { pending = LinkHistory.Link(response) ?? pending; }
+        public static void Save() { LinkHistory.Save("Dropbox", "dropboxLink", ref pending); }
+    }
+
+    static class GoogleDriveLinkUtil
+    {
+        static string pending;
+        public static void Uploaded(Dictionary<bool, string> response) { pending = LinkHistory.Link(response) ?? pending; }
+        public static void Save() { LinkHistory.Save("Google Drive", "googledriveLink", ref pending); }
+    }
+
+    static class fstLinkUtil
+    {
+        /// <summary>
+        /// Records the saved snip in the history's Local list.
+        /// </summary>
+        public static void Copy(string fileName)
+        {
+            if (string.IsNullOrEmpty(fileName)) return;
+            using (SQLiteConnection con = LinkHistory.Open())
+            using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO local (path, date) VALUES (@path, @date)", con))
+            {
+                cmd.Parameters.AddWithValue("@path", Path.Combine(Store.Default.OutputFolder, fileName));
+                cmd.Parameters.AddWithValue("@date", DateTime.Now.ToString("s"));
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+}
