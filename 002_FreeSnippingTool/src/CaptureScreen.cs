@@ -203,7 +203,9 @@ namespace Free_Snipping_Tool
             if (e.Button == MouseButtons.Left && isMouseDownSelectedScreenShot == true)
             {
                 
-                bitmap = ScreenCapture.CaptureSelectedArea(Screen.PrimaryScreen.WorkingArea, selectedScreenShotStartPoint, selectedScreenShotSize);
+                // The drawn rectangle's top-left corner: a drag to the left or upwards starts there,
+                // not at the press point.
+                bitmap = ScreenCapture.CaptureSelectedArea(Screen.PrimaryScreen.WorkingArea, new Point(Math.Min(selectedScreenShotStartPoint.X, e.X), Math.Min(selectedScreenShotStartPoint.Y, e.Y)), selectedScreenShotSize);
                 lbl.Visible = false;
 
                 #region check settings for upload / sound/ and directory
@@ -228,6 +230,8 @@ namespace Free_Snipping_Tool
                     bitmap.Save(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg", ImageFormat.Jpeg);
 
                     UploadPhoto UploadPhoto = new UploadPhoto();
+                    if (UploadSettings.Default.Google == true)
+                        UploadPhoto.UploadImage(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg");
                 }
 
                 if (SoundsSettings.Default.PlaySound == true)
@@ -267,6 +271,8 @@ namespace Free_Snipping_Tool
                     bitmap.Save(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg", ImageFormat.Jpeg);
 
                     UploadPhoto UploadPhoto = new UploadPhoto();
+                    if (UploadSettings.Default.Google == true)
+                        UploadPhoto.UploadImage(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg");
                 }
 
 

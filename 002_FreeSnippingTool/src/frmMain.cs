@@ -234,7 +234,7 @@ namespace Free_Snipping_Tool
                 originalImage = snip.Snip;
                 pictureBox1.Image = new Bitmap(originalImage);
             }
-            this.ShowMe();
+            this.Show();
         }
 
         private void frmMain_Load(object sender, EventArgs e)
@@ -1100,6 +1100,8 @@ namespace Free_Snipping_Tool
         {
             this.Hide();
             this.btnNew_Click(sender, e);
+            // A snip taken from the tray brings the window up with it.
+            this.ShowMe();
         }
 
         private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)

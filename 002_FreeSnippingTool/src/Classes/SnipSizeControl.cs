@@ -21,7 +21,7 @@ namespace Free_Snipping_Tool.Classes
 
         public override string Text
         {
-            get { return text; }
+            get { return base.Text; }
             set { text = value; base.Text = text + "\n" + size; }
         }
 

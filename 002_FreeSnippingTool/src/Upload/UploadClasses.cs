@@ -51,7 +51,8 @@ namespace Free_Snipping_Tool.Upload.Dropbox
         /// </summary>
         public Uri Upload(string filePath)
         {
-            var response = UploadServices.DB_UploadAsync(filePath).Result;
+            // Run off the caller's (UI) thread, so waiting here cannot block the upload's own steps.
+            var response = Task.Run(() => UploadServices.DB_UploadAsync(filePath)).Result;
             foreach (var entry in response)
             {
                 if (!entry.Key) throw new InvalidOperationException(entry.Value);
@@ -76,7 +77,7 @@ namespace Free_Snipping_Tool.Upload.Google_Drive
     {
         public Dictionary<bool, string> UploadImage(string filePath)
         {
-            return UploadServices.GD_UploadAsync(filePath).Result;
+            return Task.Run(() => UploadServices.GD_UploadAsync(filePath)).Result;
         }
     }
 }
