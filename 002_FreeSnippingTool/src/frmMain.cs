@@ -264,6 +264,7 @@ namespace Free_Snipping_Tool
                 // under a random name in outputFolder.
                 if (this.saveAs == "1")
                 {
+                    sfd = new SaveFileDialog { InitialDirectory = outputFolder };
                     sfd.ShowDialog(this);
                     // A cancelled dialog leaves FileName empty, and then nothing is saved.
                     if (sfd.FileName.Length > 1)
@@ -1027,10 +1028,10 @@ namespace Free_Snipping_Tool
         private void btnSelectLineSize_Click(object sender, EventArgs e)
         {
             // The width picker opens in panel1 right under the button.
-            Point toolbar = GetPositionInForm(toolStrip1);
-            Point panel = GetPositionInForm(panel1);
             panel1.Visible = true;
             panel1.BringToFront();
+            Point toolbar = GetPositionInForm(toolStrip1);
+            Point panel = GetPositionInForm(panel1);
             lineWidthControl1.Location = new Point(toolbar.X + btnSelectLineSize.Bounds.X - panel.X, toolbar.Y + btnSelectLineSize.Bounds.Bottom - panel.Y);
             this.btnSelectLineSize.Checked = true;
         }
