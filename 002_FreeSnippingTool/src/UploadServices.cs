@@ -22,6 +22,14 @@ namespace Free_Snipping_Tool
     /// </summary>
     static class UploadServices
     {
+        /// <summary>
+        /// The file's name, also where the program joined its path with "\" as on Windows.
+        /// </summary>
+        static string FileName(string filePath)
+        {
+            return filePath.Substring(filePath.LastIndexOfAny(new[] { '/', '\\' }) + 1);
+        }
+
         static Dictionary<bool, string> Result(bool success, string text)
         {
             return new Dictionary<bool, string> { { success, text } };
@@ -39,7 +47,7 @@ namespace Free_Snipping_Tool
                 using (HttpClient client = new HttpClient())
                 using (MultipartFormDataContent form = new MultipartFormDataContent())
                 {
-                    form.Add(new ByteArrayContent(File.ReadAllBytes(filePath)), "file", Path.GetFileName(filePath));
+                    form.Add(new ByteArrayContent(File.ReadAllBytes(filePath)), "file", FileName(filePath));
                     HttpResponseMessage response = await client.PostAsync(address, form).ConfigureAwait(false);
                     string answer = (await response.Content.ReadAsStringAsync().ConfigureAwait(false)).Trim();
                     return Result(response.IsSuccessStatusCode, response.IsSuccessStatusCode ? answer : service + ": " + (int)response.StatusCode + " " + answer);
@@ -75,7 +83,7 @@ namespace Free_Snipping_Tool
 
         internal static string FtpUpload(string filePath, string address, string username, string password, string finalUrl)
         {
-            string name = Path.GetFileName(filePath);
+            string name = FileName(filePath);
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(address.TrimEnd('/') + "/" + name);
             request.Method = WebRequestMethods.Ftp.UploadFile;
             request.Credentials = new NetworkCredential(username, password);
@@ -100,7 +108,7 @@ namespace Free_Snipping_Tool
                 using (DropboxClient client = new DropboxClient(token))
                 using (FileStream stream = File.OpenRead(filePath))
                 {
-                    var file = await client.Files.UploadAsync("/" + Path.GetFileName(filePath), stream).ConfigureAwait(false);
+                    var file = await client.Files.UploadAsync("/" + FileName(filePath), stream).ConfigureAwait(false);
                     var shared = await client.Sharing.CreateSharedLinkWithSettingsAsync(file.PathDisplay).ConfigureAwait(false);
                     var response = Result(true, shared.Url);
                     DropboxLinkUtil.Uploaded(response);
@@ -123,7 +131,7 @@ namespace Free_Snipping_Tool
                 using (DriveService service = new DriveService(new BaseClientService.Initializer { ApplicationName = "Free Snipping Tool", HttpClientInitializer = GoogleCredential.FromAccessToken(token) }))
                 using (FileStream stream = File.OpenRead(filePath))
                 {
-                    var body = new Google.Apis.Drive.v3.Data.File { Name = Path.GetFileName(filePath) };
+                    var body = new Google.Apis.Drive.v3.Data.File { Name = FileName(filePath) };
                     var request = service.Files.Create(body, stream, "image/" + Path.GetExtension(filePath).TrimStart('.'));
                     request.Fields = "id, webViewLink";
                     IUploadProgress progress = await request.UploadAsync().ConfigureAwait(false);
@@ -153,7 +161,7 @@ namespace Free_Snipping_Tool
                 AmazonS3Config config = new AmazonS3Config { ServiceURL = parts[0], ForcePathStyle = true };
                 using (AmazonS3Client client = new AmazonS3Client(parts[2], parts[3], config))
                 {
-                    string key = Path.GetFileName(filePath);
+                    string key = FileName(filePath);
                     await client.PutObjectAsync(new PutObjectRequest { BucketName = parts[1], Key = key, FilePath = filePath }).ConfigureAwait(false);
                     return Result(true, parts[0].TrimEnd('/') + "/" + parts[1] + "/" + key);
                 }
