@@ -99,7 +99,8 @@ namespace FreeSnippingTool.Tests
         public static string Settings()
         {
             var s = Priv.Settings;
-            s.Reset();
+            foreach (SettingsProperty p in s.Properties)
+                s[p.Name] = System.ComponentModel.TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
             string folder = Folder();
             s["OutputFolder"] = folder;
             s["OpenFileLocation"] = false;

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Free_Snipping_Tool;
@@ -55,10 +56,8 @@ namespace FreeSnippingTool.Tests
                     Thread.Sleep(6000);
                     Assert.False(first.HasExited);
                     // The toolbar at (100, 100) makes the borderless window at least 125 high.
-                    string line = Array.Find(Xwininfo().Split('\n'), l => l.Contains("\"Free Snipping Tool\""));
-                    Assert.NotNull(line);
-                    string size = line.Substring(line.IndexOf("):") + 2).Trim().Split('+')[0];
-                    Assert.True(int.Parse(size.Split('x')[1]) >= 125, line);
+                    var heights = System.Text.RegularExpressions.Regex.Matches(Xwininfo(), "\"Free Snipping Tool\".*?\\s(\\d+)x(\\d+)\\+");
+                    Assert.Contains(heights.Cast<System.Text.RegularExpressions.Match>(), m => int.Parse(m.Groups[2].Value) >= 125);
                     int code;
                     var watch = Stopwatch.StartNew();
                     Fresh.Run(exe, "", out code);

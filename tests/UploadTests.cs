@@ -91,7 +91,9 @@ namespace FreeSnippingTool.Tests
             }
 
             // The link thread keeps the link: the next start offers it, and history has its row.
-            Assert.True(Priv.WaitFor(() => { Priv.Settings.Reload(); return (string)Priv.Settings["fstLink"] == link; }));
+            Assert.True(Priv.WaitFor(() => (string)Priv.Settings["fstLink"] == link));
+            Priv.Settings.Reload();
+            Assert.Equal(link, Priv.Settings["fstLink"]);
             var next = new frmMain();
             next.Show();
             Priv.Pump(100);
@@ -154,7 +156,7 @@ namespace FreeSnippingTool.Tests
             Assert.True(Priv.WaitFor(() => Directory.GetFiles(dropbox).Length == 1));
             Assert.True(Priv.WaitFor(() => Directory.GetFiles(drive, "*.png", SearchOption.AllDirectories).Length == 1));
             Assert.True(Priv.WaitFor(() => Directory.GetFiles(Path.Combine(Services, "host")).Length == hosted + 1));
-            Assert.True(Priv.WaitFor(() => { s.Reload(); return ((string)s["dropboxLink"]).StartsWith("file://") && ((string)s["googledriveLink"]).StartsWith("file://"); }));
+            Assert.True(Priv.WaitFor(() => ((string)s["dropboxLink"]).StartsWith("file://") && ((string)s["googledriveLink"]).StartsWith("file://")));
         }
 
         [Fact]

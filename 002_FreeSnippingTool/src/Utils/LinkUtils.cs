@@ -29,12 +29,23 @@ namespace Free_Snipping_Tool.Utils
             return con;
         }
 
+        static readonly object saving = new object();
+
         public static void Save(string service, string setting, ref string pending)
         {
             string link = Interlocked.Exchange(ref pending, null);
             if (string.IsNullOrEmpty(link)) return;
-            Store.Default[setting] = link;
-            Store.Default.Save();
+            // The link threads of several services may end at once: one writes at a time.
+            lock (saving)
+            {
+                Store.Default[setting] = link;
+                Store.Default.Save();
+                Insert(service, link);
+            }
+        }
+
+        static void Insert(string service, string link)
+        {
             using (SQLiteConnection con = Open())
             using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO remote (service, url, date) VALUES (@service, @url, @date)", con))
             {
