@@ -71,6 +71,85 @@ namespace Free_Snipping_Tool
         ProductLicense license;
         ProductLicenseManager _licenseManager;
 
+        /// <summary>
+        /// A launch's arguments: /autoStart (the Run value's launch) keeps the tray minimized, as
+        /// it always starts.
+        /// </summary>
+        private void ProcessParameters(Object sender, string[] args)
+        {
+            if (Array.IndexOf(args, "/autoStart") >= 0)
+            {
+                WindowState = FormWindowState.Minimized;
+            }
+        }
+
+        private void LoadSettings()
+        {
+            this.delay = Properties.Settings.Default.Delay;
+            this.printScreen = Properties.Settings.Default.Print_Sreen;
+
+            // The Print Screen key takes a snip, as Take Snip does.
+            _RegisKey.StopHotKey();
+            _RegisKey.HotKey -= this.btnTakeSnip_Click;
+            if (this.printScreen)
+            {
+                _RegisKey.Keys = Keys.PrintScreen;
+                _RegisKey.HotKey += this.btnTakeSnip_Click;
+                _RegisKey.StartHotKey();
+            }
+        }
+
+        private void Tray_Shown(object sender, EventArgs e)
+        {
+            // Only the tray icon is seen.
+            this.Hide();
+        }
+
+        private void btnTakeSnip_Click(object sender, EventArgs e)
+        {
+            Thread.Sleep(delay);
+            using (frmSnip snip = new frmSnip())
+            {
+                snip.ShowDialog();
+                if (snip.Snip != null)
+                {
+                    new frmUpload2(snip.Snip, "", license).Show();
+                }
+            }
+        }
+
+        private void delayStart(object sender, EventArgs e)
+        {
+            // Menu Tags "0" to "5" are seconds of delay.
+            this.delay = int.Parse(((ToolStripMenuItem)sender).Tag.ToString()) * 1000;
+        }
+
+        private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (frmOptions options = new frmOptions())
+            {
+                options.ShowDialog();
+            }
+            LoadSettings();
+        }
+
+        private void historyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new frmHistory().Show();
+        }
+
+        private void feedbackToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start("https://feedback.example/issues/");
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            _RegisKey.StopHotKey();
+            trayIcon.Visible = false;
+            this.Close();
+        }
+
         private IContainer components;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem btnTakeSnip;

@@ -1,7 +1,10 @@
+using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SQLite;
+using System.IO;
 using System.Windows.Forms;
+using Free_Snipping_Tool.Utils;
 
 namespace Free_Snipping_Tool
 {
@@ -56,6 +59,124 @@ namespace Free_Snipping_Tool
 			{
 				true
 			});
+		}
+
+		private void frmHistory_Load(object sender, EventArgs e)
+		{
+			this.Fill(this.gridRemote, "remote");
+			this.Fill(this.gridLocal, "local");
+		}
+
+		/// <summary>
+		/// Lists a table of the history database, newest first.
+		/// </summary>
+		private void Fill(DataGridView grid, string table)
+		{
+			using (this.con = LinkHistory.Open(this.dbFile))
+			{
+				this.da = new SQLiteDataAdapter("SELECT * FROM " + table + " ORDER BY id DESC", this.con);
+				this.ds = new DataSet();
+				this.da.Fill(this.ds);
+			}
+			grid.DataSource = this.ds.Tables[0];
+		}
+
+		/// <summary>
+		/// Runs a statement on the database; a row's id, when given, is its parameter.
+		/// </summary>
+		private void Execute(string sql, object id = null)
+		{
+			using (this.con = LinkHistory.Open(this.dbFile))
+			using (this.cmd = new SQLiteCommand(sql, this.con))
+			{
+				this.cmd.Parameters.AddWithValue("@id", id);
+				this.cmd.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>
+		/// A column of the row the grid has selected, or null.
+		/// </summary>
+		private static object Selected(DataGridView grid, string column)
+		{
+			return grid.CurrentRow == null ? null : grid.CurrentRow.Cells[column].Value;
+		}
+
+		private void reloadRemote_Click(object sender, EventArgs e)
+		{
+			this.Fill(this.gridRemote, "remote");
+		}
+
+		private void reloadLocal_Click(object sender, EventArgs e)
+		{
+			this.Fill(this.gridLocal, "local");
+		}
+
+		private void btnClearRemote_Click(object sender, EventArgs e)
+		{
+			this.Execute("DELETE FROM remote");
+			this.Fill(this.gridRemote, "remote");
+		}
+
+		private void btnClearLocal_Click(object sender, EventArgs e)
+		{
+			this.Execute("DELETE FROM local");
+			this.Fill(this.gridLocal, "local");
+		}
+
+		private void openUrlToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			System.Diagnostics.Process.Start((string)Selected(this.gridRemote, "url"));
+		}
+
+		private void copyUrlToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Clipboard.SetText((string)Selected(this.gridRemote, "url"));
+		}
+
+		private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.Execute("DELETE FROM remote WHERE id = @id", Selected(this.gridRemote, "id"));
+			this.Fill(this.gridRemote, "remote");
+		}
+
+		private void openSnipToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			System.Diagnostics.Process.Start((string)Selected(this.gridLocal, "path"));
+		}
+
+		private void openContainingFolderToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			((string)Selected(this.gridLocal, "path")).OpenLocation();
+		}
+
+		private void copyPasteableImageToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Clipboard.SetImage(((string)Selected(this.gridLocal, "path")).GetImage());
+		}
+
+		private void deleteToolStripMenuItem1_Click(object sender, EventArgs e)
+		{
+			// The snip's file goes with its row.
+			string path = (string)Selected(this.gridLocal, "path");
+			if (File.Exists(path))
+			{
+				File.Delete(path);
+			}
+			this.deleteRecordDataToolStripMenuItem_Click(sender, e);
+		}
+
+		private void deleteRecordDataToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.Execute("DELETE FROM local WHERE id = @id", Selected(this.gridLocal, "id"));
+			this.Fill(this.gridLocal, "local");
+		}
+
+		private void gridLocal_SelectionChanged(object sender, EventArgs e)
+		{
+			// The selected snip is shown beside the list while its file is there.
+			string path = Selected(this.gridLocal, "path") as string;
+			this.pictureBox1.Image = File.Exists(path) ? path.GetImage() : null;
 		}
 	}
 }

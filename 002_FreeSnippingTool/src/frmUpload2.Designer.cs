@@ -245,7 +245,9 @@ namespace Free_Snipping_Tool
       this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       this.Text = "Free Snipping Tool";
+      this.KeyPreview = true;
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmUpload_FormClosing);
+      this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmUpload_KeyPress);
       this.Load += new System.EventHandler(this.frmUpload_Load);
       this.contextMenuStrip1.ResumeLayout(false);
       this.panelUploading.ResumeLayout(false);

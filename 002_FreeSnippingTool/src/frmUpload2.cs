@@ -243,13 +243,13 @@ namespace Free_Snipping_Tool
         graphics.DrawImage(bitmap, new Rectangle((int)lineSize, (int)lineSize, (int)bitmap.Width, (int)bitmap.Height),
           new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);
         if (CurrentSettings.useBorders) {
-          // The pen is lineSize * 2 wide and centred on lines through the corners of the original
-          // size.
+          // The pen is lineSize * 2 wide and centred on the enlarged canvas's edges, so the border
+          // fills the lineSize margin around the snip.
           var pen = new Pen(BorderColorType.None, lineSize * 2);
           var point = new PointF(0f, 0f);
-          var pointF = new PointF(bitmap.Width, 0f);
-          var pointF2 = new PointF(bitmap.Width, bitmap.Height);
-          var pointF3 = new PointF(0f, bitmap.Height);
+          var pointF = new PointF(b.Width, 0f);
+          var pointF2 = new PointF(b.Width, b.Height);
+          var pointF3 = new PointF(0f, b.Height);
           graphics.DrawLine(pen, point, pointF);
           graphics.DrawLine(pen, pointF, pointF2);
           graphics.DrawLine(pen, pointF2, pointF3);
@@ -347,6 +347,7 @@ namespace Free_Snipping_Tool
           SetInvoke.Invoke(this, () => { lblThirdPartyStatus.Visible = false; });
         }
         fstLink = response.First().Value;
+        SetInvoke.Text(this, txtImgHostrLink, fstLink);
         this.BringToFront();
         // The first service to finish while autoCopyLink is set clears it and copies every link
         // gathered so far. Later services then skip the copy.

@@ -17,9 +17,12 @@ namespace Free_Snipping_Tool.Utils
     {
         public static string DbFile { get { return Application.StartupPath + "\\freesnippingtool.com.sqlite"; } }
 
-        public static SQLiteConnection Open()
+        /// <summary>
+        /// Opens the history database, making its tables when they are missing.
+        /// </summary>
+        public static SQLiteConnection Open(string dbFile = null)
         {
-            SQLiteConnection con = new SQLiteConnection("Data Source=" + DbFile);
+            SQLiteConnection con = new SQLiteConnection("Data Source=" + (dbFile ?? DbFile));
             con.Open();
             using (SQLiteCommand cmd = new SQLiteCommand("CREATE TABLE IF NOT EXISTS remote (id INTEGER PRIMARY KEY, service TEXT, url TEXT, date TEXT);" +
                 "CREATE TABLE IF NOT EXISTS local (id INTEGER PRIMARY KEY, path TEXT, date TEXT);", con))

@@ -1,0 +1,194 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Free_Snipping_Tool;
+using Xunit;
+
+namespace FreeSnippingTool.Tests
+{
+    /// <summary>
+    /// The tray screen and the upload window it opens, behind the refused licence.
+    /// </summary>
+    public class TrayTests
+    {
+        readonly string folder;
+
+        public TrayTests()
+        {
+            folder = Fresh.Settings();
+            Priv.Settings["freeSnippingToolUpload"] = false;
+        }
+
+        static T Open<T>() where T : Form
+        {
+            T form = null;
+            Priv.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
+            return form;
+        }
+
+        static frmUpload2 Upload(Image snip)
+        {
+            var upload = new frmUpload2(snip);
+            upload.Show();
+            Priv.Pump(300);
+            return upload;
+        }
+
+        string Saved(string extension)
+        {
+            return Assert.Single(Directory.GetFiles(folder, "f_*" + extension));
+        }
+
+        static Bitmap Teal(int width, int height)
+        {
+            Bitmap snip = new Bitmap(width, height);
+            using (Graphics g = Graphics.FromImage(snip)) g.Clear(Color.Teal);
+            return snip;
+        }
+
+        [Fact]
+        public void Tray_starts_hidden_with_its_icon_and_the_licence_refused_then_Take_Snip_opens_the_upload_window()
+        {
+            var tray = new tray();
+            tray.Show();
+            Priv.Pump(300);
+            Assert.False(tray.Visible);
+            Assert.True(Priv.Get<NotifyIcon>(tray, "trayIcon").Visible);
+            Assert.False(Priv.Get<Activatar.ProductLicense>(tray, "license").isValid);
+
+            Priv.Get<ToolStripMenuItem>(tray, "option1s").PerformClick();
+            var watch = Stopwatch.StartNew();
+            long opened = 0;
+            SnipTests.OnOverlay((f, pb) =>
+            {
+                opened = watch.ElapsedMilliseconds;
+                Priv.Mouse(pb, "MouseDown", MouseButtons.Left, 10, 10);
+                Priv.Mouse(pb, "MouseMove", MouseButtons.Left, 50, 40);
+                Priv.Mouse(pb, "MouseUp", MouseButtons.Left, 50, 40);
+            });
+            Priv.Get<ToolStripMenuItem>(tray, "btnTakeSnip").PerformClick();
+            Assert.True(opened >= 1000, "overlay after " + opened + " ms");
+            var upload = Open<frmUpload2>();
+            Assert.NotNull(upload);
+            using (Bitmap saved = new Bitmap(Saved(".png")))
+            {
+                Assert.Equal(new Size(40, 30), saved.Size);
+            }
+            upload.Dispose();
+
+            Priv.Get<ToolStripMenuItem>(tray, "historyToolStripMenuItem").PerformClick();
+            var history = Open<frmHistory>();
+            Assert.NotNull(history);
+            history.Dispose();
+            var timer = new Timer { Interval = 200 };
+            bool options = false;
+            timer.Tick += (s, e) => { var o = Application.OpenForms.OfType<frmOptions>().FirstOrDefault(); if (o != null) { timer.Stop(); options = true; o.Close(); } };
+            timer.Start();
+            Priv.Get<ToolStripMenuItem>(tray, "optionsToolStripMenuItem").PerformClick();
+            Assert.True(options);
+
+            Priv.Get<ToolStripMenuItem>(tray, "exitToolStripMenuItem").PerformClick();
+            Assert.True(tray.IsDisposed);
+        }
+
+        [Fact]
+        public void Saves_in_the_saveType_format_with_a_border_when_asked()
+        {
+            foreach (var type in new[] { Tuple.Create("JPG", ".jpg", ImageFormat.Jpeg), Tuple.Create("GIF", ".gif", ImageFormat.Gif), Tuple.Create("TIF", ".tif", ImageFormat.Tiff) })
+            {
+                Priv.Settings["saveType"] = type.Item1;
+                Upload(Teal(40, 30)).Dispose();
+                string file = Saved(type.Item2);
+                Assert.Matches("f_[a-zA-Z0-9]{8}\\" + type.Item2 + "$", file);
+                using (Image saved = Image.FromFile(file)) Assert.Equal(type.Item3.Guid, saved.RawFormat.Guid);
+                File.Delete(file);
+            }
+
+            Priv.Settings["saveType"] = "PNG";
+            Priv.Settings["useBorders"] = true;
+            Priv.Settings["borderSize"] = 4;
+            Upload(Teal(40, 30)).Dispose();
+            using (Bitmap saved = new Bitmap(Saved(".png")))
+            {
+                Assert.Equal(new Size(48, 38), saved.Size);
+                Assert.Equal(Color.Black.ToArgb(), saved.GetPixel(1, 20).ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), saved.GetPixel(46, 36).ToArgb());
+                Assert.Equal(Color.Teal.ToArgb(), saved.GetPixel(24, 19).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void Optimizing_saves_at_the_imageQuality()
+        {
+            Priv.Settings["saveType"] = "JPG";
+            Bitmap noisy = new Bitmap(200, 200);
+            var random = new Random(1);
+            for (int y = 0; y < 200; y++)
+                for (int x = 0; x < 200; x++)
+                    noisy.SetPixel(x, y, Color.FromArgb(random.Next(256), random.Next(256), random.Next(256)));
+            long[] sizes = new long[2];
+            int i = 0;
+            foreach (int quality in new[] { 10, 95 })
+            {
+                Priv.Settings["imageQuality"] = quality;
+                Upload(new Bitmap(noisy)).Dispose();
+                string file = Saved(".jpg");
+                sizes[i++] = new FileInfo(file).Length;
+                File.Delete(file);
+            }
+            Assert.True(sizes[0] * 2 < sizes[1], sizes[0] + " vs " + sizes[1]);
+        }
+
+        [Fact]
+        public void Uploads_copy_their_links_and_the_refused_licence_marks_the_FST_upload_failed()
+        {
+            Priv.Settings["freeSnippingToolUpload"] = true;
+            Priv.Settings["fstUploadAddress"] = UploadTests.Host;
+            Clipboard.SetText("none");
+            var upload = Upload(Teal(40, 30));
+            TextBox link = Priv.Get<TextBox>(upload, "txtImgHostrLink");
+            Assert.True(Priv.WaitFor(() => link.Text.StartsWith("http://127.0.0.1:8765/files/")));
+            Assert.True(Priv.WaitFor(() => Clipboard.GetText().StartsWith(link.Text + Environment.NewLine)));
+            Assert.Equal("FREE SNIPPING TOOL FAILED", Priv.Get<Label>(upload, "lblThirdPartyStatus").Text);
+
+            Clipboard.SetText("none");
+            Priv.Get<Button>(upload, "btnCopy").PerformClick();
+            Assert.StartsWith(link.Text + Environment.NewLine, Clipboard.GetText());
+
+            Priv.Call(upload, "OnKeyPress", new KeyPressEventArgs((char)Keys.Escape));
+            Assert.True(upload.IsDisposed);
+        }
+
+        [Fact]
+        public void Manual_mode_shows_success_at_once_and_a_cancelled_save_dialog_saves_nothing()
+        {
+            Priv.Settings["ManuallyTriggerUpload"] = true;
+            var upload = Upload(Teal(40, 30));
+            Assert.True(Priv.Get<Panel>(upload, "panelSuccess").Visible);
+            Assert.False(Priv.Get<Panel>(upload, "panelUploading").Visible);
+            upload.Dispose();
+            File.Delete(Saved(".png"));
+
+            Priv.Settings["ManuallyTriggerUpload"] = false;
+            Priv.Settings["ShowSaveFileOption"] = true;
+            bool asked = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open.Modal) { timer.Stop(); asked = true; open.DialogResult = DialogResult.Cancel; return; }
+            };
+            timer.Start();
+            upload = Upload(Teal(40, 30));
+            Assert.True(asked);
+            Assert.False(Priv.Get<Panel>(upload, "panelUploading").Visible);
+            Assert.False(Priv.Get<Panel>(upload, "panelSuccess").Visible);
+            Assert.Empty(Directory.GetFiles(folder));
+            upload.Dispose();
+        }
+    }
+}
