@@ -134,6 +134,40 @@ namespace Free_Snipping_Tool
         PictureBoxEx pictureBoxEx1;
 
         System.Windows.Forms.Panel panel3;
+
+        /// <summary>
+        /// The fields from the one settings store, before the controls exist.
+        /// </summary>
+        void LoadSettings()
+        {
+            optemizeImages = CurrentSettings.optemizeImages;
+            openFileLocation = CurrentSettings.openFileLocation;
+            filenameFormat = CurrentSettings.filenameFormat;
+            saveAs = CurrentSettings.saveAs;
+            outputFolder = CurrentSettings.outputFolder;
+            uploadAuto = CurrentSettings.uploadAuto;
+            ftpAddress = CurrentSettings.ftpAddress;
+            ftpUsername = CurrentSettings.ftpUsername;
+            ftpPassword = CurrentSettings.ftpPassword;
+            ftpFinalUrl = Free_Snipping_Tool.Properties.Settings.Default.ftpFinalUrl;
+            delay = CurrentSettings.uploadQuality;
+            lineSize = CurrentSettings.borderSize;
+            showSaveFileOption = CurrentSettings.showSaveFileOption;
+            uploadManual = CurrentSettings.uploadManual;
+            ftpUpload = CurrentSettings.ftpUpload;
+            dropboxUpload = CurrentSettings.dropboxUpload;
+            googledriveUpload = CurrentSettings.googleDriveUpload;
+            webrequestUpload = CurrentSettings.webRequestUpload;
+            s3Upload = CurrentSettings.s3Upload;
+            imgHostrUpload = CurrentSettings.freeSnippingToolUpload;
+            showCopyLinks = CurrentSettings.showCopyLinks;
+        }
+
+        private void frmUpload_Load(object sender, EventArgs e)
+        {
+            // The snip this window was opened with.
+            pictureBox1.Image = snip;
+        }
     }
 
     public partial class frmWhatsNew : Form
