@@ -62,7 +62,7 @@ namespace Free_Snipping_Tool
         public static async Task<Dictionary<bool, string>> FTS_UploadAsync(string filePath)
         {
             var response = await PostAsync(Store.Default.fstUploadAddress, filePath, "Free Snipping Tool").ConfigureAwait(false);
-            FreeSnippingToolLinkUtil.Uploaded(response);
+            FreeSnippingToolLinkUtil.Link.Uploaded(response);
             return response;
         }
 
@@ -94,7 +94,7 @@ namespace Free_Snipping_Tool
             }
             using (request.GetResponse()) { }
             string link = (string.IsNullOrWhiteSpace(finalUrl) ? address : finalUrl).TrimEnd('/') + "/" + name;
-            FtpLinkUtil.Uploaded(Result(true, link));
+            FtpLinkUtil.Link.Uploaded(Result(true, link));
             return link;
         }
 
@@ -111,7 +111,7 @@ namespace Free_Snipping_Tool
                     var file = await client.Files.UploadAsync("/" + FileName(filePath), stream).ConfigureAwait(false);
                     var shared = await client.Sharing.CreateSharedLinkWithSettingsAsync(file.PathDisplay).ConfigureAwait(false);
                     var response = Result(true, shared.Url);
-                    DropboxLinkUtil.Uploaded(response);
+                    DropboxLinkUtil.Link.Uploaded(response);
                     return response;
                 }
             }
@@ -138,7 +138,7 @@ namespace Free_Snipping_Tool
                     if (progress.Status != UploadStatus.Completed)
                         return Result(false, "Google Drive: " + progress.Exception?.Message);
                     var response = Result(true, request.ResponseBody.WebViewLink);
-                    GoogleDriveLinkUtil.Uploaded(response);
+                    GoogleDriveLinkUtil.Link.Uploaded(response);
                     return response;
                 }
             }

@@ -58,39 +58,55 @@ namespace Free_Snipping_Tool.Utils
                 cmd.ExecuteNonQuery();
             }
         }
+    }
 
-        public static string Link(Dictionary<bool, string> response)
+    /// <summary>
+    /// One service's last link, kept from its upload until its link thread saves it.
+    /// </summary>
+    class LinkUtil
+    {
+        private readonly string service, setting;
+        private string pending;
+
+        public LinkUtil(string service, string setting)
         {
-            return response.First().Key ? response.First().Value : null;
+            this.service = service;
+            this.setting = setting;
+        }
+
+        public void Uploaded(Dictionary<bool, string> response)
+        {
+            if (response.First().Key) pending = response.First().Value;
+        }
+
+        public void Save()
+        {
+            LinkHistory.Save(service, setting, ref pending);
         }
     }
 
     static class FreeSnippingToolLinkUtil
     {
-        static string pending;
-        public static void Uploaded(Dictionary<bool, string> response) { pending = LinkHistory.Link(response) ?? pending; }
-        public static void Save() { LinkHistory.Save("Free Snipping Tool", "fstLink", ref pending); }
+        public static readonly LinkUtil Link = new LinkUtil("Free Snipping Tool", "fstLink");
+        public static void Save() { Link.Save(); }
     }
 
     static class FtpLinkUtil
     {
-        static string pending;
-        public static void Uploaded(Dictionary<bool, string> response) { pending = LinkHistory.Link(response) ?? pending; }
-        public static void Save() { LinkHistory.Save("FTP", "ftpLink", ref pending); }
+        public static readonly LinkUtil Link = new LinkUtil("FTP", "ftpLink");
+        public static void Save() { Link.Save(); }
     }
 
     static class DropboxLinkUtil
     {
-        static string pending;
-        public static void Uploaded(Dictionary<bool, string> response) { pending = LinkHistory.Link(response) ?? pending; }
-        public static void Save() { LinkHistory.Save("Dropbox", "dropboxLink", ref pending); }
+        public static readonly LinkUtil Link = new LinkUtil("Dropbox", "dropboxLink");
+        public static void Save() { Link.Save(); }
     }
 
     static class GoogleDriveLinkUtil
     {
-        static string pending;
-        public static void Uploaded(Dictionary<bool, string> response) { pending = LinkHistory.Link(response) ?? pending; }
-        public static void Save() { LinkHistory.Save("Google Drive", "googledriveLink", ref pending); }
+        public static readonly LinkUtil Link = new LinkUtil("Google Drive", "googledriveLink");
+        public static void Save() { Link.Save(); }
     }
 
     static class fstLinkUtil
