@@ -146,18 +146,30 @@ namespace FreeSnippingTool.Tests
         [Fact]
         public void Uploads_copy_their_links_and_the_refused_licence_marks_the_FST_upload_failed()
         {
-            Priv.Settings["freeSnippingToolUpload"] = true;
-            Priv.Settings["fstUploadAddress"] = UploadTests.Host;
+            var settings = Priv.Settings;
+            settings["freeSnippingToolUpload"] = true;
+            settings["fstUploadAddress"] = UploadTests.Host;
+            settings["ftpUpload"] = true;
+            settings["ftpAddress"] = UploadTests.Ftp;
+            settings["ftpUsername"] = "fst";
+            settings["ftpPassword"] = "secret";
+            settings["webrequestUpload"] = true;
+            settings["webRequestInformation"] = UploadTests.Host;
             Clipboard.SetText("none");
             var upload = Upload(Teal(40, 30));
+            // Each upload enabled in settings runs and keeps its link.
+            Assert.True(Priv.WaitFor(() => (Priv.Get<string>(upload, "ftpLink") ?? "").StartsWith(UploadTests.Ftp + "/f_")));
+            Assert.True(Priv.WaitFor(() => (Priv.Get<string>(upload, "webrequestLink") ?? "").StartsWith("http://127.0.0.1:8765/files/")));
             TextBox link = Priv.Get<TextBox>(upload, "txtImgHostrLink");
             Assert.True(Priv.WaitFor(() => link.Text.StartsWith("http://127.0.0.1:8765/files/")));
-            Assert.True(Priv.WaitFor(() => Clipboard.GetText().StartsWith(link.Text + Environment.NewLine)));
+            // The first upload to end copies the links gathered by then.
+            Assert.Contains("/f_", Clipboard.GetText());
             Assert.Equal("FREE SNIPPING TOOL FAILED", Priv.Get<Label>(upload, "lblThirdPartyStatus").Text);
 
             Clipboard.SetText("none");
             Priv.Get<Button>(upload, "btnCopy").PerformClick();
-            Assert.StartsWith(link.Text + Environment.NewLine, Clipboard.GetText());
+            Assert.Equal(link.Text + Environment.NewLine + Priv.Get<string>(upload, "ftpLink"), Clipboard.GetText().Split(new[] { Environment.NewLine + Environment.NewLine }, StringSplitOptions.None)[0]);
+            Assert.EndsWith(Priv.Get<string>(upload, "webrequestLink"), Clipboard.GetText());
 
             Priv.Call(upload, "OnKeyPress", new KeyPressEventArgs((char)Keys.Escape));
             Assert.True(upload.IsDisposed);
