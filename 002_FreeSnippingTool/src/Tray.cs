@@ -89,14 +89,7 @@ namespace Free_Snipping_Tool
             this.printScreen = Properties.Settings.Default.Print_Sreen;
 
             // The Print Screen key takes a snip, as Take Snip does.
-            _RegisKey.StopHotKey();
-            _RegisKey.HotKey -= this.btnTakeSnip_Click;
-            if (this.printScreen)
-            {
-                _RegisKey.Keys = Keys.PrintScreen;
-                _RegisKey.HotKey += this.btnTakeSnip_Click;
-                _RegisKey.StartHotKey();
-            }
+            _RegisKey.Subscribe(this.printScreen, Keys.PrintScreen, this.btnTakeSnip_Click);
         }
 
         private void Tray_Shown(object sender, EventArgs e)

@@ -614,15 +614,7 @@ namespace Free_Snipping_Tool
         /// </summary>
         private void Subscribe()
         {
-            _RegisKey.StopHotKey();
-            _RegisKey.HotKey -= this.btnTakeSnip_Click;
-            if (Properties.Settings.Default.Print_Sreen)
-            {
-                _RegisKey.Keys = Keys.PrintScreen;
-                _RegisKey.ModKey = 0;
-                _RegisKey.HotKey += this.btnTakeSnip_Click;
-                _RegisKey.StartHotKey();
-            }
+            _RegisKey.Subscribe(Properties.Settings.Default.Print_Sreen, Keys.PrintScreen, this.btnTakeSnip_Click);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -1038,9 +1030,9 @@ namespace Free_Snipping_Tool
 
         private void hideWidthControl()
         {
+            // The width picker is hidden with its panel and moved above the visible area. The
+            // value chosen there is kept as lineSize.
             panel1.Visible = false;
-            // The width picker is hidden by moving it above the visible area. The value chosen
-            // there is kept as lineSize.
             lineWidthControl1.Location = new Point(0, -81);
             // The picker's value is read only when it is hidden, so lineSize lags until then.
             this.lineSize = this.lineWidthControl1.lineSize;

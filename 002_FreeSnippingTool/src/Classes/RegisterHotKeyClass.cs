@@ -39,6 +39,22 @@ namespace Free_Snipping_Tool.Classes
             return registered;
         }
 
+        /// <summary>
+        /// Registers the key for the handler when on is set, in place of any earlier registration.
+        /// </summary>
+        public void Subscribe(bool on, Keys keys, EventHandler handler)
+        {
+            StopHotKey();
+            HotKey -= handler;
+            if (on)
+            {
+                Keys = keys;
+                ModKey = 0;
+                HotKey += handler;
+                StartHotKey();
+            }
+        }
+
         public void StopHotKey()
         {
             if (registered)
