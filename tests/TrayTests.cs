@@ -163,7 +163,8 @@ namespace FreeSnippingTool.Tests
             TextBox link = Priv.Get<TextBox>(upload, "txtImgHostrLink");
             Assert.True(Priv.WaitFor(() => link.Text.StartsWith("http://127.0.0.1:8765/files/")));
             // The first upload to end copies the links gathered by then.
-            Assert.Contains("/f_", Clipboard.GetText());
+            string[] links = { link.Text, Priv.Get<string>(upload, "ftpLink"), Priv.Get<string>(upload, "webrequestLink") };
+            Assert.True(Priv.WaitFor(() => links.Any(l => Clipboard.GetText().Contains(l))));
             Assert.Equal("FREE SNIPPING TOOL FAILED", Priv.Get<Label>(upload, "lblThirdPartyStatus").Text);
 
             Clipboard.SetText("none");
