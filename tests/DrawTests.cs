@@ -132,21 +132,7 @@ namespace FreeSnippingTool.Tests
             Priv.Settings["SaveAs"] = "1";
             Priv.Call(form, "LoadSettings");
             bool asked = false;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open != form && open.Modal)
-                    {
-                        timer.Stop();
-                        asked = true;
-                        open.DialogResult = DialogResult.Cancel;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
+            Priv.OnForm(f => f != form && f.Modal, f => { asked = true; f.DialogResult = DialogResult.Cancel; });
             Click("btnSave");
             Assert.True(asked);
             Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(folder), Path.GetFileName(folder) + "*.png"));

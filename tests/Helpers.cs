@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -58,6 +59,24 @@ namespace FreeSnippingTool.Tests
         public static void Mouse(Control control, string evt, MouseButtons button, int x, int y)
         {
             Call(control, "On" + evt, new MouseEventArgs(button, 1, x, y, 0));
+        }
+
+        /// <summary>
+        /// Acts once on the first open form that matches, when one is open: for a dialog that
+        /// blocks its caller.
+        /// </summary>
+        public static void OnForm(Func<Form, bool> match, Action<Form> act)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+                if (open == null) return;
+                timer.Stop();
+                timer.Dispose();
+                act(open);
+            };
+            timer.Start();
         }
 
         public static void Pump(int ms)

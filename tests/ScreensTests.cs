@@ -142,9 +142,7 @@ namespace FreeSnippingTool.Tests
             Assert.Same(snip, Priv.Get<PictureBox>(edit, "pictureBox1").Image);
             edit.Dispose();
             var editor = new frmEditImage(snip);
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { timer.Stop(); ((Button)editor.AcceptButton).PerformClick(); };
-            timer.Start();
+            Priv.OnForm(f => f == editor && f.Visible, f => ((Button)editor.AcceptButton).PerformClick());
             Assert.Equal(DialogResult.OK, editor.ShowDialog());
             editor.Dispose();
         }

@@ -73,21 +73,8 @@ namespace FreeSnippingTool.Tests
         /// </summary>
         internal static void OnOverlay(Action<Form, PictureBox> act)
         {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open.Visible && open.Controls.Count == 1 && open.Controls[0] is PictureBox && open.Controls[0].Dock == DockStyle.Fill)
-                    {
-                        timer.Stop();
-                        timer.Dispose();
-                        act(open, (PictureBox)open.Controls[0]);
-                        return;
-                    }
-                }
-            };
-            timer.Start();
+            Priv.OnForm(f => f.Visible && f.Controls.Count == 1 && f.Controls[0] is PictureBox && f.Controls[0].Dock == DockStyle.Fill,
+                f => act(f, (PictureBox)f.Controls[0]));
         }
 
         static void Drag(PictureBox overlay, int x1, int y1, int x2, int y2)

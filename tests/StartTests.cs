@@ -123,21 +123,7 @@ namespace FreeSnippingTool.Tests
             var form = new frmMain();
             form.Show();
             Priv.Pump(200);
-            var timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is frmOptions)
-                    {
-                        timer.Stop();
-                        Priv.Settings["saveType"] = "GIF";
-                        open.Close();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
+            Priv.OnForm(f => f is frmOptions, f => { Priv.Settings["saveType"] = "GIF"; f.Close(); });
             Priv.Get<ToolStripButton>(form, "btnOptions").PerformClick();
             Priv.Settings["saveType"] = "PNG";
             Priv.Settings.Reload();

@@ -84,10 +84,8 @@ namespace FreeSnippingTool.Tests
             var history = Open<frmHistory>();
             Assert.NotNull(history);
             history.Dispose();
-            var timer = new Timer { Interval = 200 };
             bool options = false;
-            timer.Tick += (s, e) => { var o = Application.OpenForms.OfType<frmOptions>().FirstOrDefault(); if (o != null) { timer.Stop(); options = true; o.Close(); } };
-            timer.Start();
+            Priv.OnForm(f => f is frmOptions, f => { options = true; f.Close(); });
             Priv.Get<ToolStripMenuItem>(tray, "optionsToolStripMenuItem").PerformClick();
             Assert.True(options);
 
@@ -189,13 +187,7 @@ namespace FreeSnippingTool.Tests
             Priv.Settings["ManuallyTriggerUpload"] = false;
             Priv.Settings["ShowSaveFileOption"] = true;
             bool asked = false;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                    if (open.Modal) { timer.Stop(); asked = true; open.DialogResult = DialogResult.Cancel; return; }
-            };
-            timer.Start();
+            Priv.OnForm(f => f.Modal, f => { asked = true; f.DialogResult = DialogResult.Cancel; });
             upload = Upload(Teal(40, 30));
             Assert.True(asked);
             Assert.False(Priv.Get<Panel>(upload, "panelUploading").Visible);
