@@ -124,6 +124,18 @@ namespace FreeSnippingTool.Tests
             {
                 Near(Color.Red, file.GetPixel(50, 20));
             }
+
+            // Fresh settings leave the output folder empty: that is the user's Pictures folder.
+            Priv.Settings["OutputFolder"] = "";
+            Priv.Settings.Save();
+            Priv.Settings.Reload();
+            string pictures = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+            Assert.Equal(pictures, Priv.Settings["OutputFolder"]);
+            Priv.Call(form, "LoadSettings");
+            Click("btnSave");
+            string name2 = Priv.Get<string>(form, "fileName");
+            Assert.True(File.Exists(pictures + "\\" + name2));
+            File.Delete(pictures + "\\" + name2);
         }
 
         [Fact]

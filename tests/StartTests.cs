@@ -123,11 +123,16 @@ namespace FreeSnippingTool.Tests
             var form = new frmMain();
             form.Show();
             Priv.Pump(200);
-            Priv.OnForm(f => f is frmOptions, f => { Priv.Settings["saveType"] = "GIF"; f.Close(); });
+            string folder = Fresh.Folder();
+            Priv.OnForm(f => f is frmOptions, f => { Priv.Settings["saveType"] = "GIF"; Priv.Settings["OutputFolder"] = folder; f.Close(); });
             Priv.Get<ToolStripButton>(form, "btnOptions").PerformClick();
             Priv.Settings["saveType"] = "PNG";
             Priv.Settings.Reload();
             Assert.Equal("GIF", Priv.Settings["saveType"]);
+            // The next Save goes to the folder just chosen, without a restart.
+            Priv.Get<PictureBox>(form, "pictureBox1").Image = new Bitmap(20, 10);
+            Priv.Get<ToolStripButton>(form, "btnSave").PerformClick();
+            Assert.Single(Directory.GetFiles(Path.GetDirectoryName(folder), Path.GetFileName(folder) + "\\*.png"));
             form.Dispose();
         }
     }

@@ -157,6 +157,17 @@ namespace FreeSnippingTool.Tests
             Assert.True(Priv.WaitFor(() => Directory.GetFiles(drive, "*.png", SearchOption.AllDirectories).Length == 1));
             Assert.True(Priv.WaitFor(() => Directory.GetFiles(Path.Combine(Services, "host")).Length == hosted + 1));
             Assert.True(Priv.WaitFor(() => ((string)s["dropboxLink"]).StartsWith("file://") && ((string)s["googledriveLink"]).StartsWith("file://")));
+            // The web request link is kept too: after a restart the Links menu copies it.
+            Assert.True(Priv.WaitFor(() => ((string)s["webrequestLink"]).StartsWith("http://127.0.0.1:8765/files/")));
+            string link = (string)s["webrequestLink"];
+            s.Reload();
+            var next = new frmMain();
+            next.Show();
+            Priv.Pump(100);
+            Clipboard.SetText("none");
+            Priv.Get<ToolStripItem>(next, "copyWebRequestLinkToolStripMenuItem1").PerformClick();
+            Assert.Equal(link, Clipboard.GetText());
+            next.Dispose();
         }
 
         [Fact]

@@ -66,9 +66,11 @@ namespace Free_Snipping_Tool
             return response;
         }
 
-        public static Task<Dictionary<bool, string>> WR_UploadAsync(string filePath)
+        public static async Task<Dictionary<bool, string>> WR_UploadAsync(string filePath)
         {
-            return PostAsync(Store.Default.webRequestInformation, filePath, "web request");
+            var response = await PostAsync(Store.Default.webRequestInformation, filePath, "web request").ConfigureAwait(false);
+            WebRequestLinkUtil.Link.Uploaded(response);
+            return response;
         }
 
         /// <summary>

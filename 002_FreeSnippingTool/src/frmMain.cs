@@ -216,6 +216,7 @@ namespace Free_Snipping_Tool
         {
             frmOptions options = new frmOptions();
             options.ShowDialog();
+            LoadSettings();
         }
 
         private void btnNew_Click(object sender, EventArgs e)
@@ -502,6 +503,9 @@ namespace Free_Snipping_Tool
                     notifyIcon1.ShowBalloonTip(5, "Uploading failed!", response.First().Value, ToolTipIcon.Error);
                 }));
             }
+
+            t = new Thread(WebRequestLinkUtil.Save);
+            t.Start();
         }
 
         private void finish(string title, string message)
@@ -1115,6 +1119,7 @@ namespace Free_Snipping_Tool
             //Show options
             frmOptions options = new frmOptions();
             options.ShowDialog();
+            LoadSettings();
         }
 
         /// <summary>

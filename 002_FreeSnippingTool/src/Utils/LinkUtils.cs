@@ -109,6 +109,12 @@ namespace Free_Snipping_Tool.Utils
         public static void Save() { Link.Save(); }
     }
 
+    static class WebRequestLinkUtil
+    {
+        public static readonly LinkUtil Link = new LinkUtil("Web Request", "webrequestLink");
+        public static void Save() { Link.Save(); }
+    }
+
     static class fstLinkUtil
     {
         /// <summary>
