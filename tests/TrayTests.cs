@@ -35,7 +35,18 @@ namespace FreeSnippingTool.Tests
             var upload = new frmUpload2(snip);
             upload.Show();
             Priv.Pump(300);
+            Finished(upload);
             return upload;
+        }
+
+        /// <summary>Waits until the window has finished, or has stopped at a cancelled save.</summary>
+        static void Finished(frmUpload2 upload)
+        {
+            Priv.WaitFor(() =>
+            {
+                var finishing = Priv.Get<System.Threading.Thread>(upload, "it");
+                return finishing == null ? !Priv.Get<Panel>(upload, "panelUploading").Visible : !finishing.IsAlive;
+            });
         }
 
         string Saved(string extension)
@@ -70,15 +81,29 @@ namespace FreeSnippingTool.Tests
                 Priv.Mouse(pb, "MouseMove", MouseButtons.Left, 50, 40);
                 Priv.Mouse(pb, "MouseUp", MouseButtons.Left, 50, 40);
             });
+            // The upload window is a dialog: Cancel, while it uploads (to a host that never
+            // answers), closes it.
+            var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            silent.Start();
+            Priv.Settings["webrequestUpload"] = true;
+            Priv.Settings["webRequestInformation"] = "http://" + silent.LocalEndpoint + "/upload";
+            frmUpload2 upload = null;
+            bool uploading = false;
+            Priv.OnForm(f => f is frmUpload2 && f.Visible, f =>
+            {
+                upload = (frmUpload2)f;
+                uploading = Priv.Get<Panel>(f, "panelUploading").Visible;
+                Priv.Get<Button>(f, "button1").PerformClick();
+            });
             Priv.Get<ToolStripMenuItem>(tray, "btnTakeSnip").PerformClick();
             Assert.True(opened >= 1000, "overlay after " + opened + " ms");
-            var upload = Open<frmUpload2>();
-            Assert.NotNull(upload);
+            Assert.True(uploading);
+            Assert.True(upload.IsDisposed);
+            silent.Stop();
             using (Bitmap saved = new Bitmap(Saved(".png")))
             {
                 Assert.Equal(new Size(40, 30), saved.Size);
             }
-            upload.Dispose();
 
             Priv.Get<ToolStripMenuItem>(tray, "historyToolStripMenuItem").PerformClick();
             var history = Open<frmHistory>();
@@ -155,6 +180,11 @@ namespace FreeSnippingTool.Tests
             settings["webRequestInformation"] = UploadTests.Host;
             Clipboard.SetText("none");
             var upload = Upload(Teal(40, 30));
+            // Once every upload has ended, the success panel shows the host's link.
+            Assert.False(Priv.Get<Panel>(upload, "panelUploading").Visible);
+            Assert.True(Priv.Get<Panel>(upload, "panelSuccess").Visible);
+            Assert.StartsWith("http://127.0.0.1:8765/files/", Priv.Get<TextBox>(upload, "txtImgHostrLink").Text);
+            Assert.True(Priv.Get<Button>(upload, "btnCopy").Visible && Priv.Get<Control>(upload, "btnOpen").Visible);
             // Each upload enabled in settings runs and keeps its link.
             Assert.True(Priv.WaitFor(() => (Priv.Get<string>(upload, "ftpLink") ?? "").StartsWith(UploadTests.Ftp + "/f_")));
             Assert.True(Priv.WaitFor(() => (Priv.Get<string>(upload, "webrequestLink") ?? "").StartsWith("http://127.0.0.1:8765/files/")));
@@ -169,6 +199,11 @@ namespace FreeSnippingTool.Tests
             Priv.Get<Button>(upload, "btnCopy").PerformClick();
             Assert.Equal(link.Text + Environment.NewLine + Priv.Get<string>(upload, "ftpLink"), Clipboard.GetText().Split(new[] { Environment.NewLine + Environment.NewLine }, StringSplitOptions.None)[0]);
             Assert.EndsWith(Priv.Get<string>(upload, "webrequestLink"), Clipboard.GetText());
+            // Ticking "Always copy" copies the links.
+            string copied = Clipboard.GetText();
+            Clipboard.SetText("none");
+            Priv.Get<CheckBox>(upload, "chkAutoCopyLink").Checked = true;
+            Assert.Equal(copied, Clipboard.GetText());
 
             Priv.Call(upload, "OnKeyPress", new KeyPressEventArgs((char)Keys.Escape));
             Assert.True(upload.IsDisposed);

@@ -106,7 +106,10 @@ namespace Free_Snipping_Tool
                 snip.ShowDialog();
                 if (snip.Snip != null)
                 {
-                    new frmUpload2(snip.Snip, "", license).Show();
+                    using (frmUpload2 upload = new frmUpload2(snip.Snip, "", license))
+                    {
+                        upload.ShowDialog();
+                    }
                 }
             }
         }

@@ -115,18 +115,22 @@ namespace Free_Snipping_Tool
       }
       // Lets pending painting happen before the uploads start.
       Application.DoEvents();
-      // Services start in this fixed order on one worker thread. The async void ones return at
-      // their first await, so they run side by side. FTP and web request block this thread until
-      // they finish.
+      // Services start in this fixed order on one worker thread. The async ones return at their
+      // first await, so they run side by side. FTP and web request block this thread until they
+      // finish. Once every upload has ended, the window finishes.
       new Thread(() => {
-        if (imgHostrUpload) fstUploadService(filePath);
+        var uploads = new List<Task>();
+        if (imgHostrUpload) uploads.Add(fstUploadService(filePath));
         if (ftpUpload) ftpUploadService(filePath);
-        if (dropboxUpload) dropboxUploadService(filePath);
-        if (googledriveUpload) googledriveUploadService(filePath);
-        if (s3Upload) s3UploadService(filePath);
+        if (dropboxUpload) uploads.Add(dropboxUploadService(filePath));
+        if (googledriveUpload) uploads.Add(googledriveUploadService(filePath));
+        if (s3Upload) uploads.Add(s3UploadService(filePath));
         if (webrequestUpload) webrequestUploadService(filePath);
+        Task.WaitAll(uploads.ToArray());
         this.BringToFront();
+        finish("Upload complete", fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink));
       }).Start();
+      startComplete = true;
     }
 
     void LoadSettings()
@@ -336,7 +340,7 @@ namespace Free_Snipping_Tool
       }
     }
 
-    async void fstUploadService(string filePath)
+    async Task fstUploadService(string filePath)
     {
       try {
         var response = await UploadServices.FTS_UploadAsync(filePath);
@@ -397,7 +401,7 @@ namespace Free_Snipping_Tool
       }
     }
 
-    private async void dropboxUploadService(string filePath)
+    private async Task dropboxUploadService(string filePath)
     {
       try {
         var response = await UploadServices.DB_UploadAsync(filePath);
@@ -414,7 +418,7 @@ namespace Free_Snipping_Tool
       }
     }
 
-    private async void googledriveUploadService(string filePath)
+    private async Task googledriveUploadService(string filePath)
     {
       try {
         var response = await UploadServices.GD_UploadAsync(filePath);
@@ -437,7 +441,7 @@ namespace Free_Snipping_Tool
       }
     }
 
-    private async void s3UploadService(string filePath)
+    private async Task s3UploadService(string filePath)
     {
       try {
         var response = await UploadServices.S3_UploadAsync(filePath);
@@ -476,6 +480,9 @@ namespace Free_Snipping_Tool
         SetInvoke.Text(this, lblStatus, title);
         SetInvoke.Hide(this, progressBar1, button1);
         SetInvoke.Show(this, btnCopy, btnOpen);
+        // The success panel comes up as in manual mode: the link box, File URL and Open Folder.
+        SetInvoke.HideShow(this, false, panelUploading, panelFailed);
+        SetInvoke.HideShow(this, true, panelSuccess, btnCopy, btnOpen, chkAutoCopyLink);
         if (CurrentSettings.showNotification && message.Trim() != "") {
           DelayAction();
         }
