@@ -480,9 +480,9 @@ namespace Free_Snipping_Tool
         SetInvoke.Text(this, lblStatus, title);
         SetInvoke.Hide(this, progressBar1, button1);
         SetInvoke.Show(this, btnCopy, btnOpen);
-        // The success panel comes up as in manual mode: the link box, File URL and Open Folder.
-        SetInvoke.HideShow(this, false, panelUploading, panelFailed);
-        SetInvoke.HideShow(this, true, panelSuccess, btnCopy, btnOpen, chkAutoCopyLink);
+        // The success panel comes up as in manual mode, with File URL and Open Folder shown above.
+        SetInvoke.Hide(this, panelUploading, panelFailed);
+        SetInvoke.Show(this, panelSuccess, chkAutoCopyLink);
         if (CurrentSettings.showNotification && message.Trim() != "") {
           DelayAction();
         }
