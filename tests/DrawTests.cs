@@ -139,10 +139,17 @@ namespace FreeSnippingTool.Tests
         }
 
         [Fact]
-        public void Save_as_asks_for_the_path_and_a_cancelled_dialog_saves_nothing()
+        public void Save_as_asks_for_the_path_keeps_it_for_Upload_and_a_cancelled_dialog_saves_nothing()
         {
             Priv.Settings["SaveAs"] = "1";
             Priv.Call(form, "LoadSettings");
+            // A path in another folder is where the file is written, and what Upload sends.
+            string chosen = Path.Combine(Fresh.Folder(), "chosen.png");
+            Priv.OnForm(f => f != form && f.Modal, f => { Priv.Get<SaveFileDialog>(form, "sfd").FileName = chosen; f.DialogResult = DialogResult.OK; });
+            Click("btnSave");
+            Assert.True(File.Exists(chosen));
+            Assert.Equal(chosen, Priv.Get<string>(form, "filePath"));
+
             bool asked = false;
             Priv.OnForm(f => f != form && f.Modal, f => { asked = true; f.DialogResult = DialogResult.Cancel; });
             Click("btnSave");

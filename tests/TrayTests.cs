@@ -216,6 +216,13 @@ namespace FreeSnippingTool.Tests
             var upload = Upload(Teal(40, 30));
             Assert.True(Priv.Get<Panel>(upload, "panelSuccess").Visible);
             Assert.False(Priv.Get<Panel>(upload, "panelUploading").Visible);
+            // The editor's OK writes the edited image, and the window goes on with that file.
+            Priv.OnForm(f => f is frmEditImage, f => ((Button)f.AcceptButton).PerformClick());
+            Priv.Call(upload, "imageButton1_Click", null, EventArgs.Empty);
+            string edited = Priv.Get<string>(upload, "filePath");
+            Assert.EndsWith("fstEdited.tmp", edited);
+            using (Image image = Image.FromFile(edited)) Assert.Equal(new Size(40, 30), image.Size);
+            File.Delete(edited);
             upload.Dispose();
             File.Delete(Saved(".png"));
 

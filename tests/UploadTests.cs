@@ -188,6 +188,27 @@ namespace FreeSnippingTool.Tests
         }
 
         [Fact]
+        public void Upload_before_a_save_fails_plainly_and_without_optimizing_leaves_the_saved_file_as_it_is()
+        {
+            form.Show();
+            Priv.Pump(200);
+            Priv.Get<ToolStripItem>(form, "btnUpload").PerformClick();
+            Balloon("Save the snip before uploading it.");
+            Assert.False(Priv.Get<PictureBox>(form, "loading").Visible);
+
+            Priv.Settings["OptimizeImages"] = false;
+            Priv.Call(form, "LoadSettings");
+            Clipboard.SetText("none");
+            SnipAndSave();
+            string path = Priv.Get<string>(form, "filePath");
+            DateTime written = new DateTime(2020, 1, 1);
+            File.SetLastWriteTime(path, written);
+            Priv.Get<ToolStripItem>(form, "btnUpload").PerformClick();
+            Assert.True(Clipped("http://127.0.0.1:8765/files/"));
+            Assert.Equal(written, File.GetLastWriteTime(path));
+        }
+
+        [Fact]
         public void An_empty_FST_address_or_token_gives_a_failure_with_its_reason()
         {
             Priv.Settings["fstUploadAddress"] = "";

@@ -79,9 +79,12 @@ namespace Free_Snipping_Tool
 
             frmPictureBox.Controls.Add(pictureBoxScreenShot);
 
+            // Disposing the overlay does not release its picture: the snapshot is released below.
+            Image snapshot = pictureBoxScreenShot.Image;
             // ShowDialog blocks, so BeginStart returns only after the overlay is disposed by a
             // capture, by Escape or by Exit.
             frmPictureBox.ShowDialog();
+            snapshot.Dispose();
 
  
          
@@ -159,7 +162,8 @@ namespace Free_Snipping_Tool
                 // Refresh repaints the snapshot first, which wipes the previous rectangle.
                 // Graphics from CreateGraphics are not kept, so drawing before the refresh would
                 // be erased at once, and any later repaint removes the rectangle too.
-                pb.CreateGraphics().DrawRectangle(penSelectedAreaScreenShot, pos_x, pos_y, width, height);
+                using (Graphics graphics = pb.CreateGraphics())
+                    graphics.DrawRectangle(penSelectedAreaScreenShot, pos_x, pos_y, width, height);
                 
                 lbl.GetSize(height, width);
 

@@ -314,7 +314,8 @@ namespace Free_Snipping_Tool
                 // The extension is built from the image format's name. For example, "Png" becomes
                 // ".png". Only the text before any comma is kept, and square brackets are removed.
                 extension = "." + bitmap.RawFormat.ToString().ToLower().Split(new char[] { ',' }).First().Replace("[", "").Trim();
-                filePath = outputFolder + @"\" + fileName;
+                // A file saved through the dialog is kept where the user put it.
+                filePath = this.saveAs == "1" && sfd.FileName.Length > 1 ? sfd.FileName : outputFolder + @"\" + fileName;
 
             }
             catch (Exception am_ex)
@@ -330,9 +331,10 @@ namespace Free_Snipping_Tool
             {
                 #region Optemize image
                 OptemizeImage optemizeImage = new OptemizeImage();
-                // Waits for the optimizer to finish before copying. Any failure is ignored, so the
-                // upload goes ahead with the file as it is.
-                optemizeImage.Optemize(filePath).Wait();
+                // When the OptimizeImages setting is on, waits for the optimizer to finish before
+                // copying. Any failure is ignored, so the upload goes ahead with the file as it is.
+                if (this.optemizeImages)
+                    optemizeImage.Optemize(filePath).Wait();
                 #endregion
             }
             catch { }
@@ -1062,6 +1064,13 @@ namespace Free_Snipping_Tool
 
         private void btnUpload_Click(object sender, EventArgs e)
         {
+            // Upload sends the snip last saved: before any save there is nothing to send.
+            if (filePath == null)
+            {
+                notifyIcon1.ShowBalloonTip(5, "Uploading failed!", "Save the snip before uploading it.", ToolTipIcon.Error);
+                return;
+            }
+
             //Start loading animation
             loading.Visible = true;
             timer1.Start();

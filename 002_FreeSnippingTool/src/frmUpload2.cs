@@ -196,10 +196,13 @@ namespace Free_Snipping_Tool
     {
       // filePath is switched to this name only when the editor returns OK.
       string tmpFile = filePath.GetDir() + "fstEdited.tmp";
-      using (frmEditImage img = new frmEditImage(filePath.GetImage())) {
+      Image edited = filePath.GetImage();
+      using (frmEditImage img = new frmEditImage(edited)) {
         img.BringToFront();
         img.TopMost = true;
         if (SetInvoke.DialogResult(this, img.ShowDialog).Is(DialogResult.OK)) {
+          // The edited image is written there first.
+          edited.Save(tmpFile, edited.RawFormat);
           filePath = tmpFile;
         }
       }
@@ -234,6 +237,8 @@ namespace Free_Snipping_Tool
         contextMenuStrip1.Show();
         return;
       }
+      // A single link is copied at once.
+      if (links.Count == 1) Clipboard.SetText(links[0]);
     }
 
     private void Save(Bitmap bitmap)
@@ -258,7 +263,9 @@ namespace Free_Snipping_Tool
           graphics.DrawLine(pen, pointF, pointF2);
           graphics.DrawLine(pen, pointF2, pointF3);
           graphics.DrawLine(pen, pointF3, point);
+          pen.Dispose();
         }
+        using (b)
         using (graphics) {
           // Any file already at filePath is removed first so the new image replaces it.
           if (File.Exists(filePath)) File.Delete(filePath);
@@ -354,10 +361,11 @@ namespace Free_Snipping_Tool
         SetInvoke.Text(this, txtImgHostrLink, fstLink);
         this.BringToFront();
         // The first service to finish while autoCopyLink is set clears it and copies every link
-        // gathered so far. Later services then skip the copy.
+        // gathered so far, on the form's thread (the clipboard needs it). Later services then skip
+        // the copy.
         if (autoCopyLink) {
           autoCopyLink = false;
-          Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink));
+          SetInvoke.Invoke(this, () => Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink)));
           this.BringToFront();
         }
         // The label is hidden only when the upload succeeded and a valid license is present. In
@@ -383,7 +391,7 @@ namespace Free_Snipping_Tool
               this.BringToFront();
               if (autoCopyLink) {
                 autoCopyLink = false;
-                Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink));
+                SetInvoke.Invoke(this, () => Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink)));
                 this.BringToFront();
               }
               SetInvoke.Invoke(this, () => lblThirdPartyStatus.Visible = false);
@@ -409,7 +417,7 @@ namespace Free_Snipping_Tool
         this.BringToFront();
         if (autoCopyLink) {
           autoCopyLink = false;
-          Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink));
+          SetInvoke.Invoke(this, () => Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink)));
           this.BringToFront();
         }
         SetInvoke.Invoke(this, () => { lblThirdPartyStatus.Visible = false; });
@@ -432,7 +440,7 @@ namespace Free_Snipping_Tool
         this.BringToFront();
         if (autoCopyLink) {
           autoCopyLink = false;
-          Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink));
+          SetInvoke.Invoke(this, () => Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink)));
           this.BringToFront();
         }
         SetInvoke.Invoke(this, () => { lblThirdPartyStatus.Visible = false; });
@@ -449,7 +457,7 @@ namespace Free_Snipping_Tool
         this.BringToFront();
         if (autoCopyLink) {
           autoCopyLink = false;
-          Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink));
+          SetInvoke.Invoke(this, () => Clipboard.SetText(fstLink.NewLine(ftpLink, dropboxLink, googledriveLink, onedriveLink, s3Link, webrequestLink)));
           this.BringToFront();
         }
         SetInvoke.Invoke(this, () => { lblThirdPartyStatus.Visible = false; });

@@ -21,6 +21,7 @@ namespace Free_Snipping_Tool.Classes
             {
                 graphics.CopyFromScreen(bounds.Location, Point.Empty, bounds.Size);
             }
+            if (screen != null) screen.Dispose();
             screen = new Bitmap(bitmap);
             return bitmap;
         }
