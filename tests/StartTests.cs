@@ -120,15 +120,20 @@ namespace FreeSnippingTool.Tests
         {
             Fresh.Settings();
             Priv.Settings.Save();
+            // As at a first start: no setting is stored yet.
+            File.Delete(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories).Single(f => f.Contains("FreeSnippingTool.Tests")));
+            Priv.Settings.Reload();
             var form = new frmMain();
             form.Show();
             Priv.Pump(200);
             string folder = Fresh.Folder();
-            Priv.OnForm(f => f is frmOptions, f => { Priv.Settings["saveType"] = "GIF"; Priv.Settings["OutputFolder"] = folder; f.Close(); });
+            Priv.OnForm(f => f is frmOptions, f => { Priv.Settings["saveType"] = "GIF"; Priv.Settings["OutputFolder"] = folder; Priv.Settings["OpenFileLocation"] = false; f.Close(); });
             Priv.Get<ToolStripButton>(form, "btnOptions").PerformClick();
             Priv.Settings["saveType"] = "PNG";
             Priv.Settings.Reload();
             Assert.Equal("GIF", Priv.Settings["saveType"]);
+            // The settings left at their defaults are kept as they were.
+            Assert.Equal(Color.Red, Priv.Settings["PenColor"]);
             // The next Save goes to the folder just chosen, without a restart.
             Priv.Get<PictureBox>(form, "pictureBox1").Image = new Bitmap(20, 10);
             Priv.Get<ToolStripButton>(form, "btnSave").PerformClick();
