@@ -44,7 +44,7 @@ namespace FreeSnippingTool.Tests
         {
             Priv.WaitFor(() =>
             {
-                var finishing = Priv.Get<System.Threading.Thread>(upload, "it");
+                var finishing = Priv.Get<System.Threading.Thread>(upload, "finishThread");
                 return finishing == null ? !Priv.Get<Panel>(upload, "panelUploading").Visible : !finishing.IsAlive;
             });
         }

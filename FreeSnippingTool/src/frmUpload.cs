@@ -55,7 +55,7 @@ namespace Free_Snipping_Tool
         /// <summary>
         /// Stored in the same units the settings use. Zero is the default.
         /// </summary>
-        int delay = 0;
+        int uploadQuality = 0;
         string share = "";
 
         Bitmap originalImage;
@@ -150,7 +150,7 @@ namespace Free_Snipping_Tool
             ftpUsername = CurrentSettings.ftpUsername;
             ftpPassword = CurrentSettings.ftpPassword;
             ftpFinalUrl = Free_Snipping_Tool.Properties.Settings.Default.ftpFinalUrl;
-            delay = CurrentSettings.uploadQuality;
+            uploadQuality = CurrentSettings.uploadQuality;
             lineSize = CurrentSettings.borderSize;
             showSaveFileOption = CurrentSettings.showSaveFileOption;
             uploadManual = CurrentSettings.uploadManual;

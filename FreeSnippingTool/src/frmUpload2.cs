@@ -40,7 +40,7 @@ namespace Free_Snipping_Tool
     private bool imgHostrUpload = true;
     private string share = "";
 
-    private int delay;
+    private int uploadQuality;
     private Bitmap originalImage;
     private int lineSize;
 
@@ -55,7 +55,7 @@ namespace Free_Snipping_Tool
     private bool startComplete;
     private Activatar.ProductLicense license;
     private bool showCopyLinks;
-    private Thread it;
+    private Thread finishThread;
     private System.Timers.Timer timer = new System.Timers.Timer(60000);
 
     /// <summary>
@@ -169,7 +169,7 @@ namespace Free_Snipping_Tool
       openFileLocation = CurrentSettings.openFileLocation;
       uploadAuto = CurrentSettings.uploadAuto;
       showSaveFileOption = CurrentSettings.showSaveFileOption;
-      delay = CurrentSettings.uploadQuality;
+      uploadQuality = CurrentSettings.uploadQuality;
       lineSize = CurrentSettings.borderSize;
       optemizeImages = CurrentSettings.optemizeImages;
       autoCopyLink = CurrentSettings.autoCopyLink;
@@ -197,10 +197,10 @@ namespace Free_Snipping_Tool
       // filePath is switched to this name only when the editor returns OK.
       string tmpFile = filePath.GetDir() + "fstEdited.tmp";
       Image edited = filePath.GetImage();
-      using (frmEditImage img = new frmEditImage(edited)) {
-        img.BringToFront();
-        img.TopMost = true;
-        if (SetInvoke.DialogResult(this, img.ShowDialog).Is(DialogResult.OK)) {
+      using (frmEditImage editor = new frmEditImage(edited)) {
+        editor.BringToFront();
+        editor.TopMost = true;
+        if (SetInvoke.DialogResult(this, editor.ShowDialog).Is(DialogResult.OK)) {
           // The edited image is written there first.
           edited.Save(tmpFile, edited.RawFormat);
           filePath = tmpFile;
@@ -247,25 +247,25 @@ namespace Free_Snipping_Tool
       using (bitmap) {
         // The canvas grows by lineSize on every side. An 800x600 snip with lineSize 5 becomes
         // 810x610 and is drawn at (5,5).
-        var b = new Bitmap(bitmap.Width + lineSize * 2, bitmap.Height + lineSize * 2);
-        var graphics = Graphics.FromImage(b);
-        graphics.DrawImage(bitmap, new Rectangle((int)lineSize, (int)lineSize, (int)bitmap.Width, (int)bitmap.Height),
+        var canvas = new Bitmap(bitmap.Width + lineSize * 2, bitmap.Height + lineSize * 2);
+        var graphics = Graphics.FromImage(canvas);
+        graphics.DrawImage(bitmap, new Rectangle(lineSize, lineSize, bitmap.Width, bitmap.Height),
           new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);
         if (CurrentSettings.useBorders) {
           // The pen is lineSize * 2 wide and centred on the enlarged canvas's edges, so the border
           // fills the lineSize margin around the snip.
           var pen = new Pen(BorderColorType.None, lineSize * 2);
-          var point = new PointF(0f, 0f);
-          var pointF = new PointF(b.Width, 0f);
-          var pointF2 = new PointF(b.Width, b.Height);
-          var pointF3 = new PointF(0f, b.Height);
-          graphics.DrawLine(pen, point, pointF);
-          graphics.DrawLine(pen, pointF, pointF2);
-          graphics.DrawLine(pen, pointF2, pointF3);
-          graphics.DrawLine(pen, pointF3, point);
+          var topLeft = new PointF(0f, 0f);
+          var topRight = new PointF(canvas.Width, 0f);
+          var bottomRight = new PointF(canvas.Width, canvas.Height);
+          var bottomLeft = new PointF(0f, canvas.Height);
+          graphics.DrawLine(pen, topLeft, topRight);
+          graphics.DrawLine(pen, topRight, bottomRight);
+          graphics.DrawLine(pen, bottomRight, bottomLeft);
+          graphics.DrawLine(pen, bottomLeft, topLeft);
           pen.Dispose();
         }
-        using (b)
+        using (canvas)
         using (graphics) {
           // Any file already at filePath is removed first so the new image replaces it.
           if (File.Exists(filePath)) File.Delete(filePath);
@@ -296,10 +296,10 @@ namespace Free_Snipping_Tool
           if (CurrentSettings.optemizeImages && codec != null) {
             using (EncoderParameters parameters = new EncoderParameters(1)) {
               parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)CurrentSettings.imageQuality);
-              b.Save(filePath, codec, parameters);
+              canvas.Save(filePath, codec, parameters);
             }
           } else {
-            b.Save(filePath, format);
+            canvas.Save(filePath, format);
           }
         }
       }
@@ -314,12 +314,10 @@ namespace Free_Snipping_Tool
     public string uniqueName(string extension)
     {
       try {
-        string message = "_";
-        string job = randomString(8);
-        string empty = string.Empty;
-        string text = empty + message + job + extension;
+        string name = "_" + randomString(8);
+        string text = name + extension;
         for (int i = 0; File.Exists(text); i++) {
-          text = empty + message + job + "_" + i.ToString() + extension;
+          text = name + "_" + i.ToString() + extension;
         }
         return text.FixFileNameString(false);
       } catch {
@@ -332,16 +330,16 @@ namespace Free_Snipping_Tool
       try {
         // GetRandomFileName gives an 8.3 name, so eleven characters remain once the dot is
         // removed. Take caps the result at length.
-        string @string = Path.GetRandomFileName().Replace(".", "");
+        string letters = Path.GetRandomFileName().Replace(".", "");
         Random random = new Random();
 
-        return new string(@string.Select(s => s.ToString().ToUpper()).Select(delegate (string s) {
+        return new string(letters.Select(s => s.ToString().ToUpper()).Select(delegate (string s) {
           // Each letter ends up upper or lower case with even chance. Digits are unaffected.
           if (random.Next(2) != 0) {
             return s;
           }
           return s.ToLower();
-        }).ToArray<string>().Select(s => char.Parse(s)).Take(length).ToArray<char>());
+        }).ToArray().Select(s => char.Parse(s)).Take(length).ToArray());
       } catch {
         throw;
       }
@@ -484,7 +482,7 @@ namespace Free_Snipping_Tool
 
     void finish(string title, string message)
     {
-      it = new Thread(() => {
+      finishThread = new Thread(() => {
         SetInvoke.Text(this, lblStatus, title);
         SetInvoke.Hide(this, progressBar1, button1);
         SetInvoke.Show(this, btnCopy, btnOpen);
@@ -495,8 +493,8 @@ namespace Free_Snipping_Tool
           DelayAction();
         }
       });
-      it.SetApartmentState(ApartmentState.STA);
-      it.Start();
+      finishThread.SetApartmentState(ApartmentState.STA);
+      finishThread.Start();
     }
 
     async Task DelayAction()
