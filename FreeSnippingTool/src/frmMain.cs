@@ -103,7 +103,7 @@ namespace Free_Snipping_Tool
         private const uint LR_LOADFROMFILE = 16;
 
         private Point defaultLocation;
-        private Thread t;
+        private Thread linkThread;
 
         private bool showCustomCursor;
         private bool draw;
@@ -124,7 +124,7 @@ namespace Free_Snipping_Tool
         private Point start;
         private Point end;
 
-        private bool spacePressed;
+        private bool ctrlPressed;
         private bool clearDrawing;
         private bool spaceUpped;
 
@@ -318,9 +318,9 @@ namespace Free_Snipping_Tool
                 filePath = this.saveAs == "1" && sfd.FileName.Length > 1 ? sfd.FileName : outputFolder + @"\" + fileName;
 
             }
-            catch (Exception am_ex)
+            catch (Exception ex)
             {
-                MessageBox.Show(am_ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -368,11 +368,11 @@ namespace Free_Snipping_Tool
                 }));
             }
 
-            // Each upload service stores its own link-saving thread in the shared field t. The
-            // last one started replaces the earlier ones, and only that one is paused by the save
-            // handlers.
-            t = new Thread(FreeSnippingToolLinkUtil.Save);
-            t.Start();
+            // Each upload service stores its own link-saving thread in the shared field
+            // linkThread. The last one started replaces the earlier ones, and only that one is
+            // paused by the save handlers.
+            linkThread = new Thread(FreeSnippingToolLinkUtil.Save);
+            linkThread.Start();
         }
         //FTP
         private void ftpUploadService(string filePath)
@@ -414,8 +414,8 @@ namespace Free_Snipping_Tool
                 // started, and the other uploads still run.
                 return;
             }
-            t = new Thread(FtpLinkUtil.Save);
-            t.Start();
+            linkThread = new Thread(FtpLinkUtil.Save);
+            linkThread.Start();
         }
         //Dropbox
         private async void dropboxUploadService(string filePath)
@@ -449,8 +449,8 @@ namespace Free_Snipping_Tool
                 }
             }
 
-            t = new Thread(DropboxLinkUtil.Save);
-            t.Start();
+            linkThread = new Thread(DropboxLinkUtil.Save);
+            linkThread.Start();
         }
 
         //GoogleDrive
@@ -486,8 +486,8 @@ namespace Free_Snipping_Tool
                 }
             }
 
-            t = new Thread(GoogleDriveLinkUtil.Save);
-            t.Start();
+            linkThread = new Thread(GoogleDriveLinkUtil.Save);
+            linkThread.Start();
         }
 
         //Webrequest
@@ -506,8 +506,8 @@ namespace Free_Snipping_Tool
                 }));
             }
 
-            t = new Thread(WebRequestLinkUtil.Save);
-            t.Start();
+            linkThread = new Thread(WebRequestLinkUtil.Save);
+            linkThread.Start();
         }
 
         private void finish(string title, string message)
@@ -744,31 +744,31 @@ namespace Free_Snipping_Tool
         {
             // The background link thread is paused while the image is written and resumed
             // afterwards.
-            if (t != null && t.IsAlive)
+            if (linkThread != null && linkThread.IsAlive)
             {
-                t.Suspend();
+                linkThread.Suspend();
             }
 
             Save((Bitmap)pictureBox1.Image);
             fstLinkUtil.Copy(fileName);
 
-            if (t != null && t.IsAlive)
+            if (linkThread != null && linkThread.IsAlive)
             {
-                t.Resume();
+                linkThread.Resume();
             }
         }
 
         private void savToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (t != null && t.IsAlive)
+            if (linkThread != null && linkThread.IsAlive)
             {
-                t.Suspend();
+                linkThread.Suspend();
             }
             Save((Bitmap)pictureBox1.Image);
 
-            if (t != null && t.IsAlive)
+            if (linkThread != null && linkThread.IsAlive)
             {
-                t.Resume();
+                linkThread.Resume();
             }
         }
 
@@ -1049,16 +1049,16 @@ namespace Free_Snipping_Tool
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (t != null && t.IsAlive)
+            if (linkThread != null && linkThread.IsAlive)
             {
-                t.Suspend();
+                linkThread.Suspend();
             }
 
             Save((Bitmap)pictureBox1.Image);
 
-            if (t != null && t.IsAlive)
+            if (linkThread != null && linkThread.IsAlive)
             {
-                t.Resume();
+                linkThread.Resume();
             }
         }
 
@@ -1118,9 +1118,9 @@ namespace Free_Snipping_Tool
 
         private void frmMain_KeyDown(object sender, KeyEventArgs e)
         {
-            // spacePressed is set while the Ctrl key is held and cleared when it is released.
+            // ctrlPressed is set while the Ctrl key is held and cleared when it is released.
             if (e.KeyCode == Keys.ControlKey)
-                spacePressed = true;
+                ctrlPressed = true;
         }
 
         private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1186,7 +1186,7 @@ namespace Free_Snipping_Tool
         private void frmMain_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.ControlKey)
-                spacePressed = false;
+                ctrlPressed = false;
         }
     }
 }
