@@ -225,7 +225,7 @@ namespace Free_Snipping_Tool
                     // saved. A fresh DateTime.Now here could name a different file.
                     Uri imageObj = imageToDropBox.Upload(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg");
                     System.Diagnostics.Debug.WriteLine(imageObj.ToString());
-                    System.Diagnostics.Process newBrowser = System.Diagnostics.Process.Start(imageObj.ToString());
+                    System.Diagnostics.Process.Start(imageObj.ToString());
                 }
 
                 if (UploadSettings.Default.Google == true || UploadSettings.Default.SaveGoogle == true)
@@ -233,15 +233,15 @@ namespace Free_Snipping_Tool
                     string t = DateTime.Now.ToString();
                     bitmap.Save(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg", ImageFormat.Jpeg);
 
-                    UploadPhoto UploadPhoto = new UploadPhoto();
+                    UploadPhoto uploadPhoto = new UploadPhoto();
                     if (UploadSettings.Default.Google == true)
-                        UploadPhoto.UploadImage(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg");
+                        uploadPhoto.UploadImage(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg");
                 }
 
                 if (SoundsSettings.Default.PlaySound == true)
                 {
-                    SoundEvents ss = new SoundEvents();
-                    ss.PlaySound(SoundsSettings.Default.SoundPath);
+                    SoundEvents soundEvents = new SoundEvents();
+                    soundEvents.PlaySound(SoundsSettings.Default.SoundPath);
                 }
                 #endregion
         
@@ -266,7 +266,7 @@ namespace Free_Snipping_Tool
                     UploadDropBox imageToDropBox = new UploadDropBox();
                     Uri imageObj = imageToDropBox.Upload(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg");
                     System.Diagnostics.Debug.WriteLine(imageObj.ToString());
-                    System.Diagnostics.Process newBrowser = System.Diagnostics.Process.Start(imageObj.ToString());
+                    System.Diagnostics.Process.Start(imageObj.ToString());
                 }
 
                 if (UploadSettings.Default.Google == true || UploadSettings.Default.SaveGoogle == true)
@@ -274,16 +274,16 @@ namespace Free_Snipping_Tool
                     string t = DateTime.Now.ToString();
                     bitmap.Save(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg", ImageFormat.Jpeg);
 
-                    UploadPhoto UploadPhoto = new UploadPhoto();
+                    UploadPhoto uploadPhoto = new UploadPhoto();
                     if (UploadSettings.Default.Google == true)
-                        UploadPhoto.UploadImage(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg");
+                        uploadPhoto.UploadImage(ApplicationSettings.Default.Directory + @"\" + t.Replace("/", "-").Replace(":", "-") + ".jpg");
                 }
 
 
                 if (SoundsSettings.Default.PlaySound == true)
                 {
-                    SoundEvents ss = new SoundEvents();
-                    ss.PlaySound(SoundsSettings.Default.SoundPath);
+                    SoundEvents soundEvents = new SoundEvents();
+                    soundEvents.PlaySound(SoundsSettings.Default.SoundPath);
                 }
                 #endregion
                 if (SelectedScreenAreaCaptured != null)
@@ -313,7 +313,7 @@ namespace Free_Snipping_Tool
                     UploadDropBox imageToDropBox = new UploadDropBox();
                     Uri imageObj = imageToDropBox.Upload(ApplicationSettings.Default.Directory + @"\" + str.Replace("/", "-").Replace(":", "-") + ".jpg");
                     System.Diagnostics.Debug.WriteLine(imageObj.ToString());
-                    System.Diagnostics.Process newBrowser = System.Diagnostics.Process.Start(imageObj.ToString());
+                    System.Diagnostics.Process.Start(imageObj.ToString());
                 }
 
                 if (UploadSettings.Default.Google == true || UploadSettings.Default.SaveGoogle == true)
@@ -323,18 +323,18 @@ namespace Free_Snipping_Tool
                     // quality from ImageData.quality instead of the default JPEG settings.
                     bitmap.Save(ApplicationSettings.Default.Directory + @"\" + str.Replace("/", "-").Replace(":", "-") + ".jpg", jpgEncoder, GetEncoderParameters(Upload.Google_Drive.ImageData.quality));
 
-                    UploadPhoto UploadPhoto = new UploadPhoto();
+                    UploadPhoto uploadPhoto = new UploadPhoto();
                     // The file is saved when either Google setting is on, but it is uploaded only
                     // when Google is on.
                     if (UploadSettings.Default.Google == true)
-                        UploadPhoto.UploadImage(ApplicationSettings.Default.Directory + @"\" + str.Replace("/", "-").Replace(":", "-") + ".jpg");
+                        uploadPhoto.UploadImage(ApplicationSettings.Default.Directory + @"\" + str.Replace("/", "-").Replace(":", "-") + ".jpg");
                 }
 
 
                 if (SoundsSettings.Default.PlaySound == true)
                 {
-                    SoundEvents ss = new SoundEvents();
-                    ss.PlaySound(SoundsSettings.Default.SoundPath);
+                    SoundEvents soundEvents = new SoundEvents();
+                    soundEvents.PlaySound(SoundsSettings.Default.SoundPath);
                 }
                 #endregion
                 // In this branch the overlay is closed before subscribers receive the bitmap.
