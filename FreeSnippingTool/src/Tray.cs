@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Free_Snipping_Tool.Classes;
 using Free_Snipping_Tool.Properties;
-using Free_Snipping_Tool;
 using System.Threading;
 using Activatar;
 

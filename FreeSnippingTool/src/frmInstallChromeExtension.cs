@@ -9,10 +9,7 @@ namespace Free_Snipping_Tool
 	public partial class frmInstallChromeExtension : Form
 	{
 		internal const int BCM_FIRST = 5632;
-		/// <summary>
-		/// BCM_SETSHIELD is BCM_FIRST plus 12, 5632 + 12 = 5644.
-		/// </summary>
-		internal const int BCM_SETSHIELD = 5644;
+		internal const int BCM_SETSHIELD = BCM_FIRST + 12;
 		private bool atBottom;
 		private IContainer components;
 		private PictureBox pictureBox1;
